@@ -1,0 +1,381 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace DownUtility
+{
+	public partial class cert802 : Form
+	{
+		private Label labelCertCA;
+
+		private Label labelFilePrinter;
+
+		private Label labelFileKey;
+
+		private TextBox textBoxCertCA;
+
+		private TextBox textBoxPrinter;
+
+		private TextBox textBoxKey;
+
+		private Button buttonPrinter;
+
+		private Button buttonCertCA;
+
+		private Button buttonKey;
+
+		private Button buttonCancel;
+
+		private Button buttonCreate;
+
+		private ToolTip toolTip802;
+
+		private OpenFileDialog openFileDialog802;
+
+		private SaveFileDialog saveFileDialog802;
+
+		private string strCertCA;
+
+		private string strFilePrint;
+
+		private string strFileKey;
+
+		private IContainer components;
+
+		public cert802()
+		{
+			bool flag = false;
+			// If setup throws, the form is disposed here so a half-built form does not keep its
+			// resources.
+			try
+			{
+				InitializeComponent();
+				initVars();
+				flag = true;
+			}
+			finally
+			{
+				if (!flag)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					// The designer container is disposed first; base disposal still runs if that
+					// throws.
+					DisposeComponents();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+				return;
+			}
+			base.Dispose(false);
+		}
+
+		private void DisposeComponents()
+		{
+			IContainer iContainer = components;
+			if (iContainer != null)
+			{
+				iContainer.Dispose();
+			}
+			System.GC.KeepAlive(this);
+		}
+
+		private void InitializeComponent()
+		{
+			components = new System.ComponentModel.Container();
+			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(DownUtility.cert802));
+			labelCertCA = new System.Windows.Forms.Label();
+			buttonCertCA = new System.Windows.Forms.Button();
+			textBoxCertCA = new System.Windows.Forms.TextBox();
+			buttonPrinter = new System.Windows.Forms.Button();
+			textBoxPrinter = new System.Windows.Forms.TextBox();
+			labelFilePrinter = new System.Windows.Forms.Label();
+			buttonKey = new System.Windows.Forms.Button();
+			textBoxKey = new System.Windows.Forms.TextBox();
+			labelFileKey = new System.Windows.Forms.Label();
+			buttonCancel = new System.Windows.Forms.Button();
+			buttonCreate = new System.Windows.Forms.Button();
+			openFileDialog802 = new System.Windows.Forms.OpenFileDialog();
+			saveFileDialog802 = new System.Windows.Forms.SaveFileDialog();
+			toolTip802 = new System.Windows.Forms.ToolTip(components);
+			SuspendLayout();
+			labelCertCA.AutoSize = true;
+			System.Windows.Forms.Label label = labelCertCA;
+			System.Drawing.Point location = new System.Drawing.Point(175, 16);
+			label.Location = location;
+			labelCertCA.Name = "labelCertCA";
+			System.Windows.Forms.Label label2 = labelCertCA;
+			System.Drawing.Size size = new System.Drawing.Size(93, 13);
+			label2.Size = size;
+			labelCertCA.TabIndex = 0;
+			labelCertCA.Text = "Cert Authority (CA)";
+			Button button = buttonCertCA;
+			System.Drawing.Point location2 = new System.Drawing.Point(144, 12);
+			button.Location = location2;
+			buttonCertCA.Name = "buttonCertCA";
+			Button button2 = buttonCertCA;
+			System.Drawing.Size size2 = new System.Drawing.Size(21, 20);
+			button2.Size = size2;
+			buttonCertCA.TabIndex = 4;
+			buttonCertCA.Text = "..";
+			buttonCertCA.UseVisualStyleBackColor = true;
+			buttonCertCA.Click += new System.EventHandler(buttonCertCA_Click);
+			System.Drawing.Color info = System.Drawing.SystemColors.Info;
+			textBoxCertCA.BackColor = info;
+			TextBox textBox = textBoxCertCA;
+			System.Drawing.Point location3 = new System.Drawing.Point(12, 12);
+			textBox.Location = location3;
+			textBoxCertCA.Name = "textBoxCertCA";
+			textBoxCertCA.ReadOnly = true;
+			TextBox textBox2 = textBoxCertCA;
+			System.Drawing.Size size3 = new System.Drawing.Size(126, 20);
+			textBox2.Size = size3;
+			textBoxCertCA.TabIndex = 3;
+			textBoxCertCA.Text = "<<Optional>>";
+			textBoxCertCA.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+			textBoxCertCA.DoubleClick += new System.EventHandler(textBoxCertCA_DoubleClick);
+			Button button3 = buttonPrinter;
+			System.Drawing.Point location4 = new System.Drawing.Point(144, 48);
+			button3.Location = location4;
+			buttonPrinter.Name = "buttonPrinter";
+			Button button4 = buttonPrinter;
+			System.Drawing.Size size4 = new System.Drawing.Size(21, 20);
+			button4.Size = size4;
+			buttonPrinter.TabIndex = 6;
+			buttonPrinter.Text = "..";
+			buttonPrinter.UseVisualStyleBackColor = true;
+			buttonPrinter.Click += new System.EventHandler(buttonPrinter_Click);
+			System.Drawing.Color info2 = System.Drawing.SystemColors.Info;
+			textBoxPrinter.BackColor = info2;
+			TextBox textBox3 = textBoxPrinter;
+			System.Drawing.Point location5 = new System.Drawing.Point(12, 48);
+			textBox3.Location = location5;
+			textBoxPrinter.Name = "textBoxPrinter";
+			textBoxPrinter.ReadOnly = true;
+			TextBox textBox4 = textBoxPrinter;
+			System.Drawing.Size size5 = new System.Drawing.Size(126, 20);
+			textBox4.Size = size5;
+			textBoxPrinter.TabIndex = 5;
+			textBoxPrinter.Text = "<<Optional>>";
+			textBoxPrinter.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+			textBoxPrinter.DoubleClick += new System.EventHandler(textBoxPrinter_DoubleClick);
+			labelFilePrinter.AutoSize = true;
+			System.Windows.Forms.Label label3 = labelFilePrinter;
+			System.Drawing.Point location6 = new System.Drawing.Point(175, 52);
+			label3.Location = location6;
+			labelFilePrinter.Name = "labelFilePrinter";
+			System.Windows.Forms.Label label4 = labelFilePrinter;
+			System.Drawing.Size size6 = new System.Drawing.Size(78, 13);
+			label4.Size = size6;
+			labelFilePrinter.TabIndex = 37;
+			labelFilePrinter.Text = "Printer Cert File";
+			Button button5 = buttonKey;
+			System.Drawing.Point location7 = new System.Drawing.Point(144, 84);
+			button5.Location = location7;
+			buttonKey.Name = "buttonKey";
+			Button button6 = buttonKey;
+			System.Drawing.Size size7 = new System.Drawing.Size(21, 20);
+			button6.Size = size7;
+			buttonKey.TabIndex = 8;
+			buttonKey.Text = "..";
+			buttonKey.UseVisualStyleBackColor = true;
+			buttonKey.Click += new System.EventHandler(buttonKey_Click);
+			System.Drawing.Color info3 = System.Drawing.SystemColors.Info;
+			textBoxKey.BackColor = info3;
+			TextBox textBox5 = textBoxKey;
+			System.Drawing.Point location8 = new System.Drawing.Point(12, 84);
+			textBox5.Location = location8;
+			textBoxKey.Name = "textBoxKey";
+			textBoxKey.ReadOnly = true;
+			TextBox textBox6 = textBoxKey;
+			System.Drawing.Size size8 = new System.Drawing.Size(126, 20);
+			textBox6.Size = size8;
+			textBoxKey.TabIndex = 7;
+			textBoxKey.Text = "<<Optional>>";
+			textBoxKey.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+			textBoxKey.DoubleClick += new System.EventHandler(textBoxKey_DoubleClick);
+			labelFileKey.AutoSize = true;
+			System.Windows.Forms.Label label5 = labelFileKey;
+			System.Drawing.Point location9 = new System.Drawing.Point(175, 88);
+			label5.Location = location9;
+			labelFileKey.Name = "labelFileKey";
+			System.Windows.Forms.Label label6 = labelFileKey;
+			System.Drawing.Size size9 = new System.Drawing.Size(80, 13);
+			label6.Size = size9;
+			labelFileKey.TabIndex = 40;
+			labelFileKey.Text = "Private Key File";
+			Button button7 = buttonCancel;
+			System.Drawing.Point location10 = new System.Drawing.Point(12, 127);
+			button7.Location = location10;
+			buttonCancel.Name = "buttonCancel";
+			Button button8 = buttonCancel;
+			System.Drawing.Size size10 = new System.Drawing.Size(66, 28);
+			button8.Size = size10;
+			buttonCancel.TabIndex = 10;
+			buttonCancel.Text = "Cancel";
+			buttonCancel.UseVisualStyleBackColor = true;
+			buttonCancel.Click += new System.EventHandler(buttonCancel_Click);
+			buttonCreate.Enabled = false;
+			Button button9 = buttonCreate;
+			System.Drawing.Point location11 = new System.Drawing.Point(195, 127);
+			button9.Location = location11;
+			buttonCreate.Name = "buttonCreate";
+			Button button10 = buttonCreate;
+			System.Drawing.Size size11 = new System.Drawing.Size(73, 28);
+			button10.Size = size11;
+			buttonCreate.TabIndex = 11;
+			buttonCreate.Text = "Create";
+			buttonCreate.UseVisualStyleBackColor = true;
+			buttonCreate.Click += new System.EventHandler(buttonCreate_Click);
+			openFileDialog802.Filter = "All Files|*.*";
+			openFileDialog802.InitialDirectory = "./";
+			saveFileDialog802.Filter = "PTX File|*.ptx|All Files|*.*";
+			saveFileDialog802.InitialDirectory = "./";
+			System.Drawing.SizeF autoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+			AutoScaleDimensions = autoScaleDimensions;
+			AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			System.Drawing.Size size12 = new System.Drawing.Size(280, 163);
+			ClientSize = size12;
+			Controls.Add(buttonCancel);
+			Controls.Add(buttonCreate);
+			Controls.Add(buttonKey);
+			Controls.Add(textBoxKey);
+			Controls.Add(labelFileKey);
+			Controls.Add(buttonPrinter);
+			Controls.Add(textBoxPrinter);
+			Controls.Add(labelFilePrinter);
+			Controls.Add(buttonCertCA);
+			Controls.Add(textBoxCertCA);
+			Controls.Add(labelCertCA);
+			FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			Icon = (System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
+			MaximizeBox = false;
+			Name = "cert802";
+			SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
+			Text = "802.1x Certificates";
+			ResumeLayout(false);
+			PerformLayout();
+		}
+
+		private void initVars()
+		{
+			// Empty paths make checkReady fail until a file is picked, matching the Create button
+			// starting disabled.
+			strCertCA = "";
+			strFileKey = "";
+			strFilePrint = "";
+			ToolTips();
+		}
+
+		private void ToolTips()
+		{
+			toolTip802.SetToolTip(textBoxCertCA, "Certificate Authority (CA) File");
+			toolTip802.SetToolTip(textBoxPrinter, "Printer Cert File");
+			toolTip802.SetToolTip(textBoxKey, "Private Key File");
+			toolTip802.SetToolTip(buttonCertCA, "Select Cert Authority (CA) File");
+			toolTip802.SetToolTip(buttonPrinter, "Select PEM File");
+			toolTip802.SetToolTip(buttonKey, "Select Key File");
+			toolTip802.SetToolTip(buttonCreate, "Create the Certificate File to Load to Printer");
+			toolTip802.SetToolTip(buttonCancel, "Cancel this Operation");
+			System.GC.KeepAlive(this);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		private bool checkReady()
+		{
+			// File.Exists returns false for an empty or null path, so an unset or cancelled
+			// selection never counts. Create is enabled as soon as any one of the three files
+			// exists, and later checks are skipped once one is found.
+			bool flag = File.Exists(strCertCA);
+			if (!flag)
+			{
+				flag = File.Exists(strFilePrint);
+				if (!flag)
+				{
+					flag = File.Exists(strFileKey);
+				}
+			}
+			buttonCreate.Enabled = flag;
+			System.GC.KeepAlive(this);
+			return flag;
+		}
+
+		private void buttonCancel_Click(object sender, System.EventArgs e)
+		{
+			Close();
+		}
+
+		private string strSetCertFile(TextBox textBox, string strSearch)
+		{
+			// Stays null when the dialog is cancelled, and callers store that null in place of any
+			// earlier selection.
+			string text = null;
+			// strSearch must end with "|" because it is joined directly to the catch-all entry,
+			// e.g. "Key Files|*.key|" gives "Key Files|*.key|All Files|*.*".
+			openFileDialog802.Filter = strSearch + "All Files|*.*";
+			// Index 1 is the first filter, so the specific file type is offered before "All
+			// Files".
+			openFileDialog802.FilterIndex = 1;
+			openFileDialog802.FileName = "";
+			if (openFileDialog802.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			{
+				text = openFileDialog802.FileName;
+				textBox.Text = Module1.getPathContent(text, true);
+				System.Drawing.Color window = System.Drawing.SystemColors.Window;
+				textBox.BackColor = window;
+			}
+			System.GC.KeepAlive(this);
+			return text;
+		}
+
+		private void textBoxCertCA_DoubleClick(object sender, System.EventArgs e)
+		{
+			strCertCA = strSetCertFile(textBoxCertCA, "PEM Files|*.pem|CRT Files|*.crt|");
+			checkReady();
+		}
+
+		private void buttonCertCA_Click(object sender, System.EventArgs e)
+		{
+			// The button shares the double-click handler so both paths pick the file the same way.
+			textBoxCertCA_DoubleClick(sender, e);
+		}
+
+		private void textBoxPrinter_DoubleClick(object sender, System.EventArgs e)
+		{
+			strFilePrint = strSetCertFile(textBoxPrinter, "PEM Files|*.pem|CRT Files|*.crt|");
+			checkReady();
+		}
+
+		private void buttonPrinter_Click(object sender, System.EventArgs e)
+		{
+			textBoxPrinter_DoubleClick(sender, e);
+		}
+
+		private void textBoxKey_DoubleClick(object sender, System.EventArgs e)
+		{
+			strFileKey = strSetCertFile(textBoxKey, "Key Files|*.key|");
+			checkReady();
+		}
+
+		private void buttonKey_Click(object sender, System.EventArgs e)
+		{
+			textBoxKey_DoubleClick(sender, e);
+		}
+	}
+}
