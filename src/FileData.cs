@@ -101,5 +101,13 @@ namespace DownUtility {
             // drive back to "FFS".
             strDrive = "FFS";
         }
+
+        public bool openFile(string path) {
+            throw new System.NotImplementedException("FileData.openFile: issue 3");
+        }
+
+        public string cnvtFileHex() {
+            throw new System.NotImplementedException("FileData.cnvtFileHex: issue 3");
+        }
     }
 }

@@ -870,7 +870,7 @@ namespace DownUtility
 
 		private void helpToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Process.Start("CCMHelp.pdf");
+			Module1.openDocument("CCMHelp.pdf");
 			GC.KeepAlive(this);
 		}
 
@@ -904,6 +904,26 @@ namespace DownUtility
 		private void buttonCancel_Click(object sender, EventArgs e)
 		{
 			Close();
+		}
+
+		private string makeCCMname(string prefix, int number)
+		{
+			throw new NotImplementedException("LoadCCM.makeCCMname: issue 5");
+		}
+
+		private int makeCCMprogram(string programFile)
+		{
+			throw new NotImplementedException("LoadCCM.makeCCMprogram: issue 5");
+		}
+
+		private void makeCCMheader(string hostFile, bool start)
+		{
+			throw new NotImplementedException("LoadCCM.makeCCMheader: issue 5");
+		}
+
+		private void makeCCMappend(string hostFile, string file)
+		{
+			throw new NotImplementedException("LoadCCM.makeCCMappend: issue 5");
 		}
 	}
 }

@@ -15,6 +15,13 @@ namespace DownUtility
 
 		private readonly FileData filedata;
 
+		public Main()
+		{
+			InitializeComponent();
+			this.filedata = new FileData();
+			this.frmCCM = new LoadCCM();
+		}
+
 		/// <summary>
 		/// Disposal runs in nested finally blocks, so filedata is released even if disposing the
 		/// components or the base form throws.
@@ -337,11 +344,11 @@ namespace DownUtility
 		private void viewHelpToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// The help PDF is looked up by a relative path, so it resolves against the current
-			// working directory. Process.Start hands it to the shell's default viewer.
+			// working directory. Module1.openDocument hands it to the default viewer.
 			bool flag1 = File.Exists("CCMHelp.pdf");
 			if (flag1)
 			{
-				Process.Start("CCMHelp.pdf");
+				Module1.openDocument("CCMHelp.pdf");
 			}
 			else
 			{
@@ -355,7 +362,7 @@ namespace DownUtility
 			bool flag1 = File.Exists("WiFiHelp.pdf");
 			if (flag1)
 			{
-				Process.Start("WiFiHelp.pdf");
+				Module1.openDocument("WiFiHelp.pdf");
 			}
 			else
 			{
@@ -369,7 +376,7 @@ namespace DownUtility
 			bool flag1 = File.Exists("HeaderHelp.pdf");
 			if (flag1)
 			{
-				Process.Start("HeaderHelp.pdf");
+				Module1.openDocument("HeaderHelp.pdf");
 			}
 			else
 			{

@@ -257,5 +257,10 @@ namespace DownUtility
 				container.Dispose();
 			}
 		}
+
+		public bool remDwnHeader(string input, string output)
+		{
+			throw new NotImplementedException("Remove.remDwnHeader: issue 3");
+		}
 	}
 }

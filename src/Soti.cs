@@ -415,5 +415,10 @@ namespace DownUtility
 		{
 			textBoxKey_DoubleClick(sender, e);
 		}
+
+		private void buttonCreate_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException("Soti.buttonCreate_Click: issue 6");
+		}
 	}
 }

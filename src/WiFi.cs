@@ -145,5 +145,7 @@ namespace DownUtility
         }
         private void buttonKey_Click(object sender, EventArgs e)
             => textBoxKey_DoubleClick(sender, e);
+        private void buttonCreate_Click(object sender, EventArgs e)
+            => throw new NotImplementedException("WiFi.buttonCreate_Click: issue 6");
     }
 }

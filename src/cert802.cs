@@ -377,5 +377,10 @@ namespace DownUtility
 		{
 			textBoxKey_DoubleClick(sender, e);
 		}
+
+		private void buttonCreate_Click(object sender, System.EventArgs e)
+		{
+			throw new NotImplementedException("cert802.buttonCreate_Click: issue 6");
+		}
 	}
 }

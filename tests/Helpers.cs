@@ -1,0 +1,34 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Xunit;
+
+// The forms share one X11 connection under Mono: run the tests one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DownUtility.Tests
+{
+	/// <summary>
+	/// Reaches the forms' private members, as their own event handlers do, and gives each test a
+	/// folder of its own.
+	/// </summary>
+	static class Priv
+	{
+		const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+		public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
+
+		public static void Set(object o, string name, object value) => o.GetType().GetField(name, All).SetValue(o, value);
+
+		public static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, All).Invoke(o, args);
+
+		public static void Click(object o, string handler) => Call(o, handler, o, EventArgs.Empty);
+
+		public static string NewFolder()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "psa-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			return folder;
+		}
+	}
+}
