@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Text;
 
 namespace DownUtility
 {
@@ -84,14 +85,105 @@ namespace DownUtility
 			return 0;
 		}
 
-		public static bool addDwnHeader(string input, string output, string nameFS, string props)
+		// A download header is one line before the data, ending in CR LF:
+		//   "@DWN;" type ";" hardware ";" props ";" data length ";" drive ":" name
+		// The name comes last, so it may hold any character but CR and LF. This program writes the
+		// type "DWNL"; program (firmware) files carry the type "PROG".
+		private const string DwnMark = "@DWN";
+
+		/// <summary>
+		/// The fields of the download header that starts data (mark, type, hardware, props, length,
+		/// drive:name) and its size in bytes; null when data has no header or a damaged one.
+		/// </summary>
+		internal static string[] readDwnHeader(byte[] data, out int headerLength)
 		{
-			throw new NotImplementedException("Module1.addDwnHeader: issue 3");
+			headerLength = 0;
+			string head = Encoding.UTF8.GetString(data, 0, Math.Min(data.Length, 512));
+			int end = head.IndexOf("\r\n");
+			if (!head.StartsWith(DwnMark + ";") || end < 0)
+			{
+				return null;
+			}
+			string[] fields = head.Substring(0, end).Split(new char[] { ';' }, 6);
+			int length;
+			headerLength = Encoding.UTF8.GetByteCount(head.Substring(0, end + 2));
+			if (fields.Length != 6 || fields[3].Length != 4 || !int.TryParse(fields[4], out length)
+				|| length != data.Length - headerLength
+				|| fields[5].Length < 3 || !(fields[5].StartsWith("A:") || fields[5].StartsWith("B:")))
+			{
+				return null;
+			}
+			return fields;
 		}
 
+		/// <summary>
+		/// Writes the parts to path, after what it holds with FileMode.Append; false when it can't.
+		/// </summary>
+		internal static bool writeFile(string path, FileMode mode, params byte[][] parts)
+		{
+			try
+			{
+				using (FileStream stream = new FileStream(path, mode, FileAccess.Write))
+				{
+					foreach (byte[] part in parts)
+					{
+						stream.Write(part, 0, part.Length);
+					}
+				}
+				return true;
+			}
+			catch (Exception)
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// The file's bytes, or null when it can't be read.
+		/// </summary>
+		internal static byte[] readFile(string path)
+		{
+			try
+			{
+				return File.ReadAllBytes(path);
+			}
+			catch (Exception)
+			{
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// Writes output as a download header (type DWNL) for nameFS ("A:name" or "B:name") and
+		/// props, followed by the input's bytes.
+		/// </summary>
+		public static bool addDwnHeader(string input, string output, string nameFS, string props)
+		{
+			byte[] data = readFile(input);
+			if (data == null)
+			{
+				return false;
+			}
+			string header = DwnMark + ";DWNL;ANY;" + props + ";" + data.Length + ";" + nameFS + "\r\n";
+			return writeFile(output, FileMode.Create, Encoding.UTF8.GetBytes(header), data);
+		}
+
+		/// <summary>
+		/// Adds to output one PTX-SETUP block that stores the input's bytes in the printer's file
+		/// system as nameFS with props:
+		///   PTX-SETUP / FILE-STORE;nameFS;props;length / the bytes / [REBOOT] / PTX-END
+		/// each line ending in CR LF. The block is appended, so several files can go into one file.
+		/// </summary>
 		public static bool addPtxHeader(string input, string output, string nameFS, string props, bool reboot)
 		{
-			throw new NotImplementedException("Module1.addPtxHeader: issue 3");
+			byte[] data = readFile(input);
+			if (data == null)
+			{
+				return false;
+			}
+			string start = "PTX-SETUP\r\nFILE-STORE;" + nameFS + ";" + props + ";" + data.Length + "\r\n";
+			string end = "\r\n" + (reboot ? "REBOOT\r\n" : "") + "PTX-END\r\n";
+			return writeFile(output, FileMode.Append, Encoding.UTF8.GetBytes(start), data, Encoding.UTF8.GetBytes(end));
 		}
 
 		public static bool addPGLimage(string input, string logoName, string output, int imageType, int orientation, bool trim, int sfcc, int location)

@@ -258,9 +258,21 @@ namespace DownUtility
 			}
 		}
 
+		/// <summary>
+		/// Writes output as the input's data without its download header; false for a file with no
+		/// header or when a file can't be read or written.
+		/// </summary>
 		public bool remDwnHeader(string input, string output)
 		{
-			throw new NotImplementedException("Remove.remDwnHeader: issue 3");
+			byte[] data = Module1.readFile(input);
+			int headerLength;
+			if (data == null || Module1.readDwnHeader(data, out headerLength) == null)
+			{
+				return false;
+			}
+			byte[] content = new byte[data.Length - headerLength];
+			Array.Copy(data, headerLength, content, 0, content.Length);
+			return Module1.writeFile(output, FileMode.Create, content);
 		}
 	}
 }
