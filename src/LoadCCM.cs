@@ -906,24 +906,51 @@ namespace DownUtility
 			Close();
 		}
 
+		/// <summary>
+		/// The file name of a CCM part: the prefix, a dot and the number in three digits, e.g.
+		/// "CCMLOAD.012".
+		/// </summary>
 		private string makeCCMname(string prefix, int number)
 		{
-			throw new NotImplementedException("LoadCCM.makeCCMname: issue 5");
+			return prefix + "." + number.ToString("000");
 		}
 
+		/// <summary>
+		/// Writes the program file as load file 0 in the current folder and returns the next
+		/// load-file number.
+		/// </summary>
 		private int makeCCMprogram(string programFile)
 		{
-			throw new NotImplementedException("LoadCCM.makeCCMprogram: issue 5");
+			File.Copy(programFile, makeCCMname("CCMLOAD", 0));
+			return 1;
 		}
 
+		// The lines that open and close the host file.
+		private const string HostStart = "CCMHOST-START\r\n";
+		private const string HostEnd = "CCMHOST-END\r\n";
+
+		/// <summary>
+		/// With start true, creates hostFile anew with its opening header; with false, appends its
+		/// closing header.
+		/// </summary>
 		private void makeCCMheader(string hostFile, bool start)
 		{
-			throw new NotImplementedException("LoadCCM.makeCCMheader: issue 5");
+			if (start)
+			{
+				File.WriteAllText(hostFile, HostStart);
+			}
+			else
+			{
+				File.AppendAllText(hostFile, HostEnd);
+			}
 		}
 
+		/// <summary>
+		/// Appends the file's bytes to hostFile.
+		/// </summary>
 		private void makeCCMappend(string hostFile, string file)
 		{
-			throw new NotImplementedException("LoadCCM.makeCCMappend: issue 5");
+			Module1.writeFile(hostFile, FileMode.Append, File.ReadAllBytes(file));
 		}
 	}
 }
