@@ -188,6 +188,28 @@ namespace DownUtility
 		}
 
 		/// <summary>
+		/// Writes output anew as one PTX-SETUP file that loads each chosen file under the printer-side
+		/// name beside it; files not chosen (null or empty) are left out. False, leaving no output,
+		/// when a file can't be read or the output can't be written.
+		/// </summary>
+		internal static bool addCertFiles(string output, string[] files, string[] namesFS)
+		{
+			if (!delFile(output))
+			{
+				return false;
+			}
+			for (int i = 0; i < files.Length; i++)
+			{
+				if (!string.IsNullOrEmpty(files[i]) && !addPtxHeader(files[i], output, namesFS[i], "FILE", false))
+				{
+					delFile(output);
+					return false;
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
 		/// Writes output as a PGL logo definition (see shared/pgl-logo.md) of the image at input:
 		/// imageType 0 PCX, 1 TIFF, 2 PNG, 3 BMP; orientation 0 None, 1 CW, 2 INV, 3 CCW; trim cuts
 		/// the white margins; sfcc is the byte that starts each PGL command; location 0 RAM,

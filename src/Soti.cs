@@ -418,7 +418,28 @@ namespace DownUtility
 
 		private void buttonCreate_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException("Soti.buttonCreate_Click: issue 6");
+			if (saveFileDialogSoti.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+			{
+				return;
+			}
+			if (createFile(saveFileDialogSoti.FileName))
+			{
+				Close();
+			}
+			else
+			{
+				MessageBox.Show("Could not create\nFile " + Module1.getPathContent(saveFileDialogSoti.FileName, true), "ERROR");
+			}
+		}
+
+		/// <summary>
+		/// Writes output as the PTX-SETUP file that loads the chosen MQTT CA, printer certificate,
+		/// private key and file store files.
+		/// </summary>
+		bool createFile(string output)
+		{
+			return Module1.addCertFiles(output, new string[] { strFileMQTT, strFilePrint, strFileKey, strFileStore },
+				new string[] { "A:soti-mqtt-ca.pem", "A:soti-printer.pem", "A:soti-printer.key", "A:soti-filestore.pem" });
 		}
 	}
 }

@@ -146,6 +146,24 @@ namespace DownUtility
         private void buttonKey_Click(object sender, EventArgs e)
             => textBoxKey_DoubleClick(sender, e);
         private void buttonCreate_Click(object sender, EventArgs e)
-            => throw new NotImplementedException("WiFi.buttonCreate_Click: issue 6");
+        {
+            if (saveFileDialogWiFi.ShowDialog() != DialogResult.OK)
+                return;
+            if (createFile(saveFileDialogWiFi.FileName))
+                Close();
+            else
+                MessageBox.Show("Could not create\nFile " + Module1.getPathContent(saveFileDialogWiFi.FileName, true), "ERROR");
+        }
+        /// <summary>
+        /// Writes output as the PTX-SETUP file that loads the CA file and, for EAP-TLS, the client
+        /// certificate and key.
+        /// </summary>
+        bool createFile(string output)
+        {
+            if (comboBoxEAP.SelectedIndex == 0)
+                return Module1.addCertFiles(output, new[] { strFileCA }, new[] { "A:wlan-ca.pem" });
+            return Module1.addCertFiles(output, new[] { strFileCA, strFilePEM, strFileKey },
+                new[] { "A:wlan-ca.pem", "A:wlan-client.pem", "A:wlan-client.key" });
+        }
     }
 }

@@ -380,7 +380,28 @@ namespace DownUtility
 
 		private void buttonCreate_Click(object sender, System.EventArgs e)
 		{
-			throw new NotImplementedException("cert802.buttonCreate_Click: issue 6");
+			if (saveFileDialog802.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+			{
+				return;
+			}
+			if (createFile(saveFileDialog802.FileName))
+			{
+				Close();
+			}
+			else
+			{
+				MessageBox.Show("Could not create\nFile " + Module1.getPathContent(saveFileDialog802.FileName, true), "ERROR");
+			}
+		}
+
+		/// <summary>
+		/// Writes output as the PTX-SETUP file that loads the chosen CA, printer certificate and
+		/// private key files.
+		/// </summary>
+		private bool createFile(string output)
+		{
+			return Module1.addCertFiles(output, new string[] { strCertCA, strFilePrint, strFileKey },
+				new string[] { "A:dot1x-ca.pem", "A:dot1x-printer.pem", "A:dot1x-printer.key" });
 		}
 	}
 }
