@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Text;
+using System.Windows.Forms;
 
 namespace DownUtility
 {
@@ -185,6 +186,26 @@ namespace DownUtility
 			string start = "PTX-SETUP\r\nFILE-STORE;" + nameFS + ";" + props + ";" + data.Length + "\r\n";
 			string end = "\r\n" + (reboot ? "REBOOT\r\n" : "") + "PTX-END\r\n";
 			return writeFile(output, FileMode.Append, Encoding.UTF8.GetBytes(start), data, Encoding.UTF8.GetBytes(end));
+		}
+
+		/// <summary>
+		/// Create in the certificate dialogs: asks for the output with the dialog's save dialog,
+		/// writes it with create, then closes the dialog, or says that the file could not be made.
+		/// </summary>
+		internal static void saveCertFile(Form dialog, SaveFileDialog save, Func<string, bool> create)
+		{
+			if (save.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			if (create(save.FileName))
+			{
+				dialog.Close();
+			}
+			else
+			{
+				MessageBox.Show("Could not create\nFile " + getPathContent(save.FileName, true), "ERROR");
+			}
 		}
 
 		/// <summary>

@@ -418,18 +418,7 @@ namespace DownUtility
 
 		private void buttonCreate_Click(object sender, EventArgs e)
 		{
-			if (saveFileDialogSoti.ShowDialog() != System.Windows.Forms.DialogResult.OK)
-			{
-				return;
-			}
-			if (createFile(saveFileDialogSoti.FileName))
-			{
-				Close();
-			}
-			else
-			{
-				MessageBox.Show("Could not create\nFile " + Module1.getPathContent(saveFileDialogSoti.FileName, true), "ERROR");
-			}
+			Module1.saveCertFile(this, saveFileDialogSoti, createFile);
 		}
 
 		/// <summary>

@@ -146,14 +146,7 @@ namespace DownUtility
         private void buttonKey_Click(object sender, EventArgs e)
             => textBoxKey_DoubleClick(sender, e);
         private void buttonCreate_Click(object sender, EventArgs e)
-        {
-            if (saveFileDialogWiFi.ShowDialog() != DialogResult.OK)
-                return;
-            if (createFile(saveFileDialogWiFi.FileName))
-                Close();
-            else
-                MessageBox.Show("Could not create\nFile " + Module1.getPathContent(saveFileDialogWiFi.FileName, true), "ERROR");
-        }
+            => Module1.saveCertFile(this, saveFileDialogWiFi, createFile);
         /// <summary>
         /// Writes output as the PTX-SETUP file that loads the CA file and, for EAP-TLS, the client
         /// certificate and key.

@@ -380,18 +380,7 @@ namespace DownUtility
 
 		private void buttonCreate_Click(object sender, System.EventArgs e)
 		{
-			if (saveFileDialog802.ShowDialog() != System.Windows.Forms.DialogResult.OK)
-			{
-				return;
-			}
-			if (createFile(saveFileDialog802.FileName))
-			{
-				Close();
-			}
-			else
-			{
-				MessageBox.Show("Could not create\nFile " + Module1.getPathContent(saveFileDialog802.FileName, true), "ERROR");
-			}
+			Module1.saveCertFile(this, saveFileDialog802, createFile);
 		}
 
 		/// <summary>
