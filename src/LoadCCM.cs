@@ -946,11 +946,15 @@ namespace DownUtility
 		}
 
 		/// <summary>
-		/// Appends the file's bytes to hostFile.
+		/// Appends the file's bytes to hostFile; like the other steps of Create, a failure throws.
 		/// </summary>
 		private void makeCCMappend(string hostFile, string file)
 		{
-			Module1.writeFile(hostFile, FileMode.Append, File.ReadAllBytes(file));
+			byte[] data = File.ReadAllBytes(file);
+			using (FileStream host = new FileStream(hostFile, FileMode.Append, FileAccess.Write))
+			{
+				host.Write(data, 0, data.Length);
+			}
 		}
 	}
 }
