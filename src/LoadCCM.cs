@@ -422,7 +422,7 @@ namespace DownUtility
 					{
 						// The font group passes port 1 and the file-system group passes port 0.
 						int portNum = ((Index == 4) ? 1 : 0);
-						Download download = new Download(true, strFileName, portNum);
+						Download download = new Download(true, text, portNum);
 						download.ShowDialog();
 						if (download.strResults.Length > 0)
 						{

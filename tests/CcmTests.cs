@@ -85,6 +85,45 @@ namespace DownUtility.Tests
 		}
 
 		[Fact]
+		public void UnpackedAndPlainFilesGetTheirHeaderAndGoIntoTheModule()
+		{
+			string own = Priv.NewFolder();
+			string program = Path.Combine(own, "printer.prg");
+			File.WriteAllText(program, "@DWN;PROG;T8000;FILE;8;A:printer\r\nfirmware");
+			string plain = Path.Combine(own, "plain.ttf");
+			File.WriteAllText(plain, "glyphs");
+			// A stand-in self-extractor: it writes a file without a header into its own folder.
+			string exe = Path.Combine(own, "fonts.exe");
+			var compiled = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
+				new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = exe },
+				"class Unpack { static void Main() { System.IO.File.WriteAllText(\"unpacked.txt\", \"unpacked data\"); } }");
+			Assert.False(compiled.Errors.HasErrors);
+
+			using (LoadCCM ccm = new LoadCCM())
+			{
+				TreeView tree = Priv.Get<TreeView>(ccm, "treeViewFiles");
+				Priv.Get<OpenFileDialog>(ccm, "openFileDialogTmp").FileName = Path.Combine(own, "unpacked.txt");
+				Priv.Answering(() =>
+				{
+					tree.Nodes[0].Nodes.Add((string)Call(ccm, "checkFileType", 0, program));
+					tree.Nodes[4].Nodes.Add((string)Call(ccm, "checkFileType", 4, plain));
+					tree.Nodes[5].Nodes.Add((string)Call(ccm, "checkFileType", 5, exe));
+					Priv.Click(ccm, "buttonCreate_Click");
+				});
+				Assert.Equal(Path.Combine(own, "plain.dwn"), tree.Nodes[4].Nodes[0].Text);
+				Assert.Equal(Path.Combine(own, "unpacked.dwn"), tree.Nodes[5].Nodes[0].Text);
+			}
+
+			FileData data = new FileData();
+			data.openFile(Path.Combine(own, "CCMLOAD.001"));
+			Assert.Equal("Lfon", data.strProps);
+			data.openFile(Path.Combine(own, "CCMLOAD.002"));
+			Assert.Equal("unpacked.txt", data.strFFS);
+			Assert.EndsWith("\r\nunpacked data", File.ReadAllText(Path.Combine(own, "CCMLOAD.002")));
+			Assert.Equal(File.ReadAllBytes(program), File.ReadAllBytes(Path.Combine(own, "CCMLOAD.000")));
+		}
+
+		[Fact]
 		public void EarlierCcmFilesAreFoundAndDeleted()
 		{
 			string output = Priv.NewFolder();

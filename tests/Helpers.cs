@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 // The forms share one X11 connection under Mono: run the tests one at a time.
@@ -23,6 +26,27 @@ namespace DownUtility.Tests
 		public static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, All).Invoke(o, args);
 
 		public static void Click(object o, string handler) => Call(o, handler, o, EventArgs.Empty);
+
+		/// <summary>
+		/// Runs action while a timer answers each dialog it opens as a user would: Save in the
+		/// Download dialog, and the default button (Yes, OK, Open) in a message box or in a file or
+		/// folder dialog, which keeps the name it was given.
+		/// </summary>
+		public static void Answering(Action action)
+		{
+			HashSet<Form> answered = new HashSet<Form>();
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += (sender, e) =>
+				{
+					Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+					if (form == null || !answered.Add(form)) { return; }
+					if (form is Download) { Click(form, "buttonCreate_Click"); } else { form.AcceptButton.PerformClick(); }
+				};
+				timer.Start();
+				action();
+			}
+		}
 
 		public static string NewFolder()
 		{
