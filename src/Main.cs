@@ -129,7 +129,12 @@ namespace DownUtility
 						{
 							this.panelPicture.Visible = true;
 							this.richTextBoxChar.Visible = false;
-							this.pictureBoxImage.Load(strFileName);
+							// Mono paints some TIFFs only from a copy made in memory; disposing the
+							// loaded image leaves the file unlocked.
+							using (System.Drawing.Image image = System.Drawing.Image.FromFile(strFileName))
+							{
+								this.pictureBoxImage.Image = new System.Drawing.Bitmap(image);
+							}
 						}
 						else
 						{

@@ -136,6 +136,28 @@ namespace DownUtility.Tests
 		}
 
 		[Fact]
+		public void TwentyFourBitTiffIsPaintedOnTheScreen()
+		{
+			string path = Path.Combine(Priv.NewFolder(), "red.tif");
+			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(60, 40, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
+			{
+				using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap)) { graphics.Clear(System.Drawing.Color.Red); }
+				bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Tiff);
+			}
+			using (Main main = new Main())
+			using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(1, 1))
+			{
+				main.Show();
+				Priv.Call(main, "showFile", path);
+				Application.DoEvents();
+				main.Refresh();
+				System.Drawing.Point corner = Priv.Get<PictureBox>(main, "pictureBoxImage").PointToScreen(new System.Drawing.Point(2, 2));
+				using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(shot)) { graphics.CopyFromScreen(corner, System.Drawing.Point.Empty, shot.Size); }
+				Assert.Equal(System.Drawing.Color.Red.ToArgb(), shot.GetPixel(0, 0).ToArgb());
+			}
+		}
+
+		[Fact]
 		public void PtxSetupHeaderStoresTheFileAndReboots()
 		{
 			string input = NewFile("label.txt", "data");
