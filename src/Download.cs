@@ -365,7 +365,7 @@ namespace DownUtility {
             int index;
             if (textBoxOutput.Text == "<Double Click>") {
                 index = strInputName.LastIndexOf(".");
-                if (index > 0) { saveFileDialogOutput.FileName = strInputName.Substring(0, index); } else { saveFileDialogOutput.FileName = strInputName; }
+                if (index > strInputName.Length - Path.GetFileName(strInputName).Length) { saveFileDialogOutput.FileName = strInputName.Substring(0, index); } else { saveFileDialogOutput.FileName = strInputName; }
 
                 if (boolDownload) {	// DownType files
                     saveFileDialogOutput.FileName = saveFileDialogOutput.FileName + ".dwn";
@@ -536,7 +536,8 @@ namespace DownUtility {
             } else { strExtn = ".ptx"; }
 			
             // A new suggestion is built from the shown input name each time, using the extension
-            // that matches the header kind.
+            // that matches the header kind. On cancel the chosen output stays.
+            string strOutput = saveFileDialogOutput.FileName;
             int index = textBoxInput.Text.LastIndexOf(".");
             saveFileDialogOutput.FilterIndex = 1;
             if (index > 0) {
@@ -547,7 +548,7 @@ namespace DownUtility {
                 textBoxOutput.Text = Module1.getPathContent(saveFileDialogOutput.FileName, true);
                 textBoxOutput.BackColor = SystemColors.Window;
                 checkReady();
-            }
+            } else { saveFileDialogOutput.FileName = strOutput; }
         }
 
         private void buttonOutput_Click(object sender, System.EventArgs e) {

@@ -389,7 +389,7 @@ namespace DownUtility
 		private string checkFileType(int Index, string strFileName)
 		{
 			string text;
-			if (strFileName.Contains(".exe"))
+			if (strFileName.ToLower().Contains(".exe"))
 			{
 				text = expandExe(strFileName);
 			}

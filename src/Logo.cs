@@ -167,7 +167,7 @@ namespace DownUtility
 				// The output defaults to the input path with its last extension replaced by
 				// ".pgl", for example "C:\img\a.b.bmp" becomes "C:\img\a.b.pgl".
 				start = strInputName.LastIndexOf(".");
-				if (start <= 0)
+				if (start <= strInputName.Length - System.IO.Path.GetFileName(strInputName).Length)
 				{
 					saveFileDialogOutput.FileName = strInputName;
 				}
@@ -246,9 +246,9 @@ namespace DownUtility
 				IntPtr tempIntPtr = new IntPtr(tempPtr);
 				Marshal.FreeHGlobal(tempIntPtr);
 			}
-			// A rejected name falls back to the placeholder so checkReady keeps Create disabled; a
-			// name over 8 characters is still kept.
-			if (strLogoName == "")
+			// A rejected name, or one over 8 characters, falls back to the placeholder so
+			// checkReady keeps Create disabled.
+			if (strLogoName == "" || strLogoName.Length > 8)
 			{
 				textBoxLogo.Text = "<Enter Name>";
 				textBoxLogo.BackColor = System.Drawing.SystemColors.Info;
@@ -351,6 +351,8 @@ namespace DownUtility
 		}
 		private void textBoxOutput_DoubleClick(object sender, EventArgs e)
 		{
+			// On cancel the chosen output stays.
+			string strOutput = saveFileDialogOutput.FileName;
 			int intTemp = textBoxInput.Text.LastIndexOf(".");
 			saveFileDialogOutput.FilterIndex = 1;
 			if (intTemp > 0)
@@ -368,6 +370,10 @@ namespace DownUtility
 				textBoxOutput.Text = Module1.getPathContent(saveFileDialogOutput.FileName, true);
 				textBoxOutput.BackColor = System.Drawing.SystemColors.Window;
 				checkReady();
+			}
+			else
+			{
+				saveFileDialogOutput.FileName = strOutput;
 			}
 		}
 		private void buttonOutput_Click(object sender, EventArgs e)

@@ -230,6 +230,7 @@ namespace DownUtility
 					this.showFile(download.strResults);
 				}
 			}
+			download.Dispose();
 		}
 
 		private void generalDwnItem_Click(object sender, EventArgs e)
@@ -262,7 +263,10 @@ namespace DownUtility
 			// The FFS name from the current file is passed along so the matching header can be
 			// removed. The result file is reloaded without asking.
 			Remove remove = new Remove(this.openFileDialogMod.FileName, this.filedata.strFFS);
-			remove.ShowDialog();
+			if (!remove.IsDisposed)
+			{
+				remove.ShowDialog();
+			}
 			bool flag1 = remove.strResults.Length > 0;
 			if (flag1)
 			{

@@ -38,7 +38,12 @@ namespace DownUtility
 				InitializeComponent();
 				if (string.IsNullOrEmpty(strFile) || !File.Exists(strFile))
 				{
+					// Close disposes the form, which has no window yet; the caller then does not
+					// show it, and strResults stays empty.
+					strResults = "";
+					flag = true;
 					Close();
+					return;
 				}
 				strInputFile = strFile;
 				textBoxInput.Text = Module1.getPathContent(strFile, true);

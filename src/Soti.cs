@@ -349,8 +349,8 @@ namespace DownUtility
 
 		string strSetCertFile(TextBox textBox, string strSearch)
 		{
-			// Stays null when the dialog is cancelled. The caller stores this null, which replaces
-			// any file chosen before, while the text box keeps its old text.
+			// Stays null when the dialog is cancelled. The caller then keeps any file chosen
+			// before, which the text box still shows.
 			string strReturn = null ;
 			// Each filter passed in must end with "|" so that "All Files" joins as its own pair.
 			// For example, "Key Files|*.key|" gives "Key Files|*.key|All Files|*.*".
@@ -370,7 +370,7 @@ namespace DownUtility
 
 		private void textBoxMQTT_DoubleClick(object sender, EventArgs e)
 		{
-			strFileMQTT = strSetCertFile(textBoxMQTT, "PEM Files|*.pem|CRT Files|*.crt|");
+			strFileMQTT = strSetCertFile(textBoxMQTT, "PEM Files|*.pem|CRT Files|*.crt|") ?? strFileMQTT;
 			checkReady();
 		}
 
@@ -385,7 +385,7 @@ namespace DownUtility
 
 		private void textBoxFileStore_DoubleClick(object sender, System.EventArgs e)
 		{
-			strFileStore = strSetCertFile(textBoxFileStore, "PEM Files|*.pem|CRT Files|*.crt|");
+			strFileStore = strSetCertFile(textBoxFileStore, "PEM Files|*.pem|CRT Files|*.crt|") ?? strFileStore;
 			checkReady();
 		}
 
@@ -396,7 +396,7 @@ namespace DownUtility
 
 		private void textBoxPrinter_DoubleClick(object sender, EventArgs e)
 		{
-			strFilePrint = strSetCertFile(textBoxPrinter, "PEM Files|*.pem|CRT Files|*.crt|");
+			strFilePrint = strSetCertFile(textBoxPrinter, "PEM Files|*.pem|CRT Files|*.crt|") ?? strFilePrint;
 			checkReady();
 		}
 
@@ -407,7 +407,7 @@ namespace DownUtility
 
 		private void textBoxKey_DoubleClick(object sender, EventArgs e)
 		{
-			strFileKey = strSetCertFile(textBoxKey, "Key Files|*.key|");
+			strFileKey = strSetCertFile(textBoxKey, "Key Files|*.key|") ?? strFileKey;
 			checkReady();
 		}
 

@@ -323,8 +323,7 @@ namespace DownUtility
 
 		private string strSetCertFile(TextBox textBox, string strSearch)
 		{
-			// Stays null when the dialog is cancelled, and callers store that null in place of any
-			// earlier selection.
+			// Stays null when the dialog is cancelled, and callers then keep any earlier selection.
 			string text = null;
 			// strSearch must end with "|" because it is joined directly to the catch-all entry,
 			// e.g. "Key Files|*.key|" gives "Key Files|*.key|All Files|*.*".
@@ -346,7 +345,7 @@ namespace DownUtility
 
 		private void textBoxCertCA_DoubleClick(object sender, System.EventArgs e)
 		{
-			strCertCA = strSetCertFile(textBoxCertCA, "PEM Files|*.pem|CRT Files|*.crt|");
+			strCertCA = strSetCertFile(textBoxCertCA, "PEM Files|*.pem|CRT Files|*.crt|") ?? strCertCA;
 			checkReady();
 		}
 
@@ -358,7 +357,7 @@ namespace DownUtility
 
 		private void textBoxPrinter_DoubleClick(object sender, System.EventArgs e)
 		{
-			strFilePrint = strSetCertFile(textBoxPrinter, "PEM Files|*.pem|CRT Files|*.crt|");
+			strFilePrint = strSetCertFile(textBoxPrinter, "PEM Files|*.pem|CRT Files|*.crt|") ?? strFilePrint;
 			checkReady();
 		}
 
@@ -369,7 +368,7 @@ namespace DownUtility
 
 		private void textBoxKey_DoubleClick(object sender, System.EventArgs e)
 		{
-			strFileKey = strSetCertFile(textBoxKey, "Key Files|*.key|");
+			strFileKey = strSetCertFile(textBoxKey, "Key Files|*.key|") ?? strFileKey;
 			checkReady();
 		}
 

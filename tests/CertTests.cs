@@ -72,8 +72,11 @@ namespace DownUtility.Tests
 			string mqtt = Pem("mqtt.pem"), store = Pem("store.pem");
 			using (Soti soti = new Soti())
 			{
+				// A file chosen before stays when its chooser is opened again and cancelled.
+				Priv.Set(soti, "strFileMQTT", mqtt);
+				Priv.Answering(() => Priv.Click(soti, "textBoxMQTT_DoubleClick"), cancel: true);
 				Assert.Equal(Block("A:soti-mqtt-ca.pem", mqtt) + Block("A:soti-filestore.pem", store),
-					Create(soti, ("strFileMQTT", mqtt), ("strFileStore", store)));
+					Create(soti, ("strFileStore", store)));
 			}
 		}
 
@@ -83,8 +86,10 @@ namespace DownUtility.Tests
 			string ca = Pem("ca.crt"), printer = Pem("printer.pem"), key = Pem("printer.key");
 			using (cert802 dialog = new cert802())
 			{
+				Priv.Set(dialog, "strCertCA", ca);
+				Priv.Answering(() => Priv.Click(dialog, "textBoxCertCA_DoubleClick"), cancel: true);
 				Assert.Equal(Block("A:dot1x-ca.pem", ca) + Block("A:dot1x-printer.pem", printer) + Block("A:dot1x-printer.key", key),
-					Create(dialog, ("strCertCA", ca), ("strFilePrint", printer), ("strFileKey", key)));
+					Create(dialog, ("strFilePrint", printer), ("strFileKey", key)));
 			}
 		}
 

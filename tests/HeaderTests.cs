@@ -10,11 +10,12 @@ namespace DownUtility.Tests
 		static string Text(Control owner, string box) => Priv.Get<Control>(owner, box).Text;
 
 		// Runs the Download dialog as Actions > Download Header (or DORRAFEN-SETUP) does and
-		// returns the file it saved.
-		static string SaveHeader(string input, bool download, int type, int location = 0, bool reboot = false)
+		// returns the file it saved; reopenOutput opens the output dialog first and cancels it.
+		static string SaveHeader(string input, bool download, int type, int location = 0, bool reboot = false, bool reopenOutput = false)
 		{
 			using (Download dialog = new Download(download, input, type))
 			{
+				if (reopenOutput) { Priv.Answering(() => Priv.Click(dialog, "buttonOutput_Click"), cancel: true); }
 				if (location != 0) { Priv.Get<ComboBox>(dialog, "comboBoxLoc").SelectedIndex = location; }
 				Priv.Get<CheckBox>(dialog, "checkBoxReboot").Checked = reboot;
 				Priv.Click(dialog, "buttonCreate_Click");
@@ -33,7 +34,7 @@ namespace DownUtility.Tests
 		public void DownloadHeaderReopensWithItsFieldsAndRemoveGivesTheDataBack()
 		{
 			string input = NewFile("label.txt", "^XA label data\r\n");
-			string output = SaveHeader(input, true, 0);
+			string output = SaveHeader(input, true, 0, reopenOutput: true);
 			Assert.Equal(Path.ChangeExtension(input, ".dwn"), output);
 
 			using (Main main = new Main())
@@ -54,6 +55,14 @@ namespace DownUtility.Tests
 				Assert.True(remove.remDwnHeader(output, back));
 			}
 			Assert.Equal(File.ReadAllBytes(input), File.ReadAllBytes(back));
+
+			// Remove Header on a file that is gone since it was opened shows no dialog.
+			using (Main main = new Main())
+			{
+				Priv.Call(main, "showFile", output);
+				File.Delete(output);
+				Priv.Click(main, "removeToolStripMenuItem_Click");
+			}
 		}
 
 		[Theory]

@@ -30,9 +30,9 @@ namespace DownUtility.Tests
 		/// <summary>
 		/// Runs action while a timer answers each dialog it opens as a user would: Save in the
 		/// Download dialog, and the default button (Yes, OK, Open) in a message box or in a file or
-		/// folder dialog, which keeps the name it was given.
+		/// folder dialog, which keeps the name it was given; or Cancel in each when cancel is set.
 		/// </summary>
-		public static void Answering(Action action)
+		public static void Answering(Action action, bool cancel = false)
 		{
 			HashSet<Form> answered = new HashSet<Form>();
 			using (Timer timer = new Timer { Interval = 100 })
@@ -41,7 +41,8 @@ namespace DownUtility.Tests
 				{
 					Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
 					if (form == null || !answered.Add(form)) { return; }
-					if (form is Download) { Click(form, "buttonCreate_Click"); } else { form.AcceptButton.PerformClick(); }
+					if (cancel) { form.CancelButton.PerformClick(); }
+					else if (form is Download) { Click(form, "buttonCreate_Click"); } else { form.AcceptButton.PerformClick(); }
 				};
 				timer.Start();
 				action();

@@ -60,11 +60,13 @@ namespace DownUtility.Tests
 			return path;
 		}
 
-		// Runs the Logo dialog as Actions > PGL Logo Header does and returns the saved file.
-		static string SaveLogo(string input, int type, int orientation = 0, bool trim = false, int sfcc = 0x7E, int location = 1)
+		// Runs the Logo dialog as Actions > PGL Logo Header does and returns the saved file;
+		// reopenOutput opens the output dialog first and cancels it.
+		static string SaveLogo(string input, int type, int orientation = 0, bool trim = false, int sfcc = 0x7E, int location = 1, bool reopenOutput = false)
 		{
 			using (Logo dialog = new Logo(input, type))
 			{
+				if (reopenOutput) { Priv.Answering(() => Priv.Click(dialog, "buttonOutput_Click"), cancel: true); }
 				Priv.Get<ComboBox>(dialog, "comboBoxOrient").SelectedIndex = orientation;
 				Priv.Get<CheckBox>(dialog, "checkBoxTrim").Checked = trim;
 				Priv.Get<NumericUpDown>(dialog, "numericSFCC").Value = sfcc;
@@ -96,7 +98,7 @@ namespace DownUtility.Tests
 			string input = SaveBitmap(ImageFormat.Png);
 			FileData data = new FileData();
 			data.openFile(input);
-			string output = SaveLogo(input, data.intImage, sfcc: 0x24, location: 1);
+			string output = SaveLogo(input, data.intImage, sfcc: 0x24, location: 1, reopenOutput: true);
 			Assert.Equal(Path.ChangeExtension(input, ".pgl"), output);
 			var logo = ReadLogo(output);
 			Assert.Equal("$LOGO;LOGO;PCX;DISK", logo.line);
@@ -161,12 +163,20 @@ namespace DownUtility.Tests
 		}
 
 		[Fact]
-		public void LogoNameCheckRefusesABadName()
+		public void LogoNameCheckRefusesABadOrLongName()
 		{
 			using (Logo dialog = new Logo(SaveBitmap(ImageFormat.Png), 2))
 			{
 				Priv.Call(dialog, "checkLogoName", "BAD*NAME", false);
 				Priv.Call(dialog, "checkReady");
+				Assert.Equal("<Enter Name>", Priv.Get<TextBox>(dialog, "textBoxLogo").Text);
+				Assert.False(Priv.Get<Button>(dialog, "buttonCreate").Enabled);
+			}
+			// The name taken from the input file is over 8 characters.
+			string input = SaveBitmap(ImageFormat.Png), longName = Path.Combine(Path.GetDirectoryName(input), "longlogoname.png");
+			File.Move(input, longName);
+			using (Logo dialog = new Logo(longName, 2))
+			{
 				Assert.Equal("<Enter Name>", Priv.Get<TextBox>(dialog, "textBoxLogo").Text);
 				Assert.False(Priv.Get<Button>(dialog, "buttonCreate").Enabled);
 			}
