@@ -57,7 +57,6 @@ namespace DownUtility {
         /// <summary> 
         /// Clean up any resources being used.
         /// </summary>
-        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected override void Dispose( bool disposing ) {
             if( disposing ) {
 				

@@ -49,7 +49,6 @@ namespace DownUtility {
         /// <summary> 
         /// Clean up any resources being used.
         /// </summary>
-        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected override void Dispose( bool disposing ) {
             // On the disposing path the finally block makes sure the base class is disposed even
             // if disposing the container throws.

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
 namespace DownUtility
@@ -38,7 +37,6 @@ namespace DownUtility
 		}
 
 		[DebuggerNonUserCode]
-		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose(bool disposing)
 		{
 			try
@@ -264,7 +262,6 @@ namespace DownUtility
 		private string strFileName()
 		{
 			string result = openFileDialogAdd.FileName;
-			GC.KeepAlive(this);
 			return result;
 		}
 
@@ -272,7 +269,6 @@ namespace DownUtility
 		{
 			if (treeViewFiles.SelectedNode == null)
 			{
-				GC.KeepAlive(this);
 				return;
 			}
 
@@ -291,20 +287,17 @@ namespace DownUtility
 			openFileDialogAdd.FileName = "";
 			if (openFileDialogAdd.ShowDialog() != DialogResult.OK)
 			{
-				GC.KeepAlive(this);
 				return;
 			}
 
 			string text = checkFileType(treeNode.Index, strFileName());
 			if (string.IsNullOrEmpty(text))
 			{
-				GC.KeepAlive(this);
 				return;
 			}
 
 			treeNode.Nodes.Add(text);
 			treeNode.Expand();
-			GC.KeepAlive(this);
 		}
 
 		/// <summary>
@@ -347,7 +340,6 @@ namespace DownUtility
 					break;
 			}
 			empty += "ALL Files|*.*";
-			GC.KeepAlive(this);
 			return empty;
 		}
 
@@ -362,7 +354,6 @@ namespace DownUtility
 			string pathContent2 = Module1.getPathContent(strFileName, false);
 			if (MessageBox.Show("File " + pathContent + " will be unzipped\n\nProceed?", "Attention", MessageBoxButtons.YesNo) != DialogResult.Yes)
 			{
-				GC.KeepAlive(this);
 				return "";
 			}
 			string currentDirectory = Directory.GetCurrentDirectory();
@@ -377,7 +368,6 @@ namespace DownUtility
 				pathContent = openFileDialogTmp.FileName;
 			}
 			Directory.SetCurrentDirectory(currentDirectory);
-			GC.KeepAlive(this);
 			return pathContent;
 		}
 
@@ -399,20 +389,17 @@ namespace DownUtility
 			}
 			if (string.IsNullOrEmpty(text))
 			{
-				GC.KeepAlive(this);
 				return "";
 			}
 			using (FileData fData = new FileData())
 			{
 				if (!fData.openFile(text))
 				{
-					GC.KeepAlive(this);
 					return "";
 				}
 				if (!fData.boolHeader && Index <= 3)
 				{
 					MessageBox.Show("No Download Header Present", "Invalid Selection");
-					GC.KeepAlive(this);
 					text = "";
 					return text;
 				}
@@ -426,7 +413,6 @@ namespace DownUtility
 						download.ShowDialog();
 						if (download.strResults.Length > 0)
 						{
-							GC.KeepAlive(this);
 							// The file built by Download is checked again with the same rules, so
 							// it still has to pass the header and type tests for this group.
 							text = checkFileType(Index, download.strResults);
@@ -445,7 +431,6 @@ namespace DownUtility
 				if (fData.boolHeader && Index > 5)
 				{
 					MessageBox.Show("This file should not have a\ndownload header", "Invalid Selection");
-					GC.KeepAlive(this);
 					text = "";
 				}
 				else if (Index == 0)
@@ -458,14 +443,12 @@ namespace DownUtility
 						{
 							if (MessageBox.Show("This Program File is not Official\n\nUse Anyway?", "Attention", MessageBoxButtons.YesNo) != DialogResult.Yes)
 							{
-								GC.KeepAlive(this);
 								text = "";
 							}
 						}
 						else
 						{
 							MessageBox.Show("Not a valid Program File", "Invalid Selection");
-							GC.KeepAlive(this);
 							text = "";
 						}
 					}
@@ -499,7 +482,6 @@ namespace DownUtility
 					MessageBox.Show("INVALID SELECTION:\n\nFFS name = \"" + fData.strFFS + "\" but\nextension must be .sf or .ttf", "Invalid Selection");
 					text = "";
 				}
-				GC.KeepAlive(this);
 				return text;
 			}
 		}
@@ -530,17 +512,14 @@ namespace DownUtility
 		{
 			if (treeViewFiles.SelectedNode == null)
 			{
-				GC.KeepAlive(this);
 				return 0;
 			}
 			if (treeViewFiles.SelectedNode.Level == 0)
 			{
 				int index = treeViewFiles.SelectedNode.Index;
-				GC.KeepAlive(this);
 				return index;
 			}
 			int index2 = treeViewFiles.SelectedNode.Parent.Index;
-			GC.KeepAlive(this);
 			return index2;
 		}
 
@@ -570,7 +549,6 @@ namespace DownUtility
 				}
 				while (treeNode != null);
 			}
-			GC.KeepAlive(this);
 			return num;
 		}
 
@@ -596,27 +574,15 @@ namespace DownUtility
 						}
 					}
 				}
-				GC.KeepAlive(this);
-				return treeNode;
 			}
-			GC.KeepAlive(this);
 			return treeNode;
 		}
 
 		private void delItem()
 		{
-			if (treeViewFiles.SelectedNode == null)
-			{
-				GC.KeepAlive(this);
-			}
-			else if (treeViewFiles.SelectedNode.Level != 0)
+			if (treeViewFiles.SelectedNode != null && treeViewFiles.SelectedNode.Level != 0)
 			{
 				treeViewFiles.SelectedNode.Remove();
-				GC.KeepAlive(this);
-			}
-			else
-			{
-				GC.KeepAlive(this);
 			}
 		}
 
@@ -628,7 +594,6 @@ namespace DownUtility
 			{
 				treeNode.Remove();
 			}
-			GC.KeepAlive(this);
 		}
 
 		private void delAll()
@@ -654,7 +619,6 @@ namespace DownUtility
 			{
 				buttonCreate.Enabled = true;
 			}
-			GC.KeepAlive(this);
 		}
 
 		/// <summary>
@@ -680,12 +644,10 @@ namespace DownUtility
 			{
 				if (!killfile)
 				{
-					GC.KeepAlive(this);
 					return true;
 				}
 				Module1.delFile("CCMHOST.000");
 			}
-			GC.KeepAlive(this);
 			return false;
 		}
 
@@ -702,7 +664,6 @@ namespace DownUtility
 			{
 				progressBarAction.Value = 0;
 				labelInfo.Text = "Select Item and Right-Click to Add/Modify";
-				GC.KeepAlive(this);
 				return;
 			}
 			labelInfo.Text = strComment;
@@ -739,7 +700,6 @@ namespace DownUtility
 			folderBrowserDialog.SelectedPath = Module1.getPathContent(node.Text, false);
 			if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
 			{
-				GC.KeepAlive(this);
 				return;
 			}
 			string currentDirectory = Directory.GetCurrentDirectory();
@@ -753,7 +713,6 @@ namespace DownUtility
 				if (dialogResult != DialogResult.Yes)
 				{
 					Directory.SetCurrentDirectory(currentDirectory);
-					GC.KeepAlive(this);
 					return;
 				}
 			}
@@ -859,19 +818,16 @@ namespace DownUtility
 		private void expandAllToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			treeViewFiles.ExpandAll();
-			GC.KeepAlive(this);
 		}
 
 		private void collapseAllToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			treeViewFiles.CollapseAll();
-			GC.KeepAlive(this);
 		}
 
 		private void helpToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			Module1.openDocument("CCMHelp.pdf");
-			GC.KeepAlive(this);
 		}
 
 		/// <summary>
@@ -898,7 +854,6 @@ namespace DownUtility
 			resetAllToolStripMenuItem.Enabled = getCount() > 0;
 			expandAllToolStripMenuItem.Enabled = resetAllToolStripMenuItem.Enabled;
 			collapseAllToolStripMenuItem.Enabled = resetAllToolStripMenuItem.Enabled;
-			GC.KeepAlive(this);
 		}
 
 		private void buttonCancel_Click(object sender, EventArgs e)

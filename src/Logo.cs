@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 namespace DownUtility
@@ -72,7 +71,6 @@ namespace DownUtility
 			}
 		}
 		// Clean up any resources being used.
-		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose(bool Disposing)
 		{
 			if (Disposing)
@@ -83,7 +81,6 @@ namespace DownUtility
 					{
 						components.Dispose();
 					}
-					GC.KeepAlive(this);
 					return;
 				}
 				finally
@@ -107,7 +104,6 @@ namespace DownUtility
 			this.toolTipDwn.SetToolTip(this.buttonCreate, "Create the PGL Logo File");
 			this.toolTipDwn.SetToolTip(this.buttonCancel, "Cancel this Operation");
 			this.toolTipDwn.SetToolTip(this.buttonOutput, "Select Output File Name to send to printer");
-			GC.KeepAlive(this);
 		}
 		private void setInput(string strInput)
 		{
@@ -154,7 +150,6 @@ namespace DownUtility
 			{
 				buttonCreate.Focus();
 			}
-			GC.KeepAlive(this);
 		}
 		private void checkOutput(string strInputName)
 		{
@@ -192,7 +187,6 @@ namespace DownUtility
 			{
 				textBoxOutput.BackColor = System.Drawing.SystemColors.Window;
 			}
-			GC.KeepAlive(this);
 		}
 		private void checkLogoName(string strLogoName, bool Report)
 		{
@@ -202,7 +196,6 @@ namespace DownUtility
 			{
 				textBoxLogo.Text = "<Enter Name>";
 				textBoxLogo.BackColor = System.Drawing.SystemColors.Info;
-				GC.KeepAlive(this);
 				return;
 			}
 			// Names are uppercased before checking; the check walks an ANSI copy byte by byte and
@@ -258,7 +251,6 @@ namespace DownUtility
 				textBoxLogo.Text = strLogoName;
 				textBoxLogo.BackColor = System.Drawing.SystemColors.Window;
 			}
-			GC.KeepAlive(this);
 		}
 		private void buttonCancel_Click(object sender, EventArgs e)
 		{
@@ -277,7 +269,6 @@ namespace DownUtility
 			{
 				strMsg = "File " + strInputFile + " is in use";
 				MessageBox.Show(strMsg, "ERROR");
-				GC.KeepAlive(this);
 				return;
 			}
 			if (System.IO.File.Exists(saveFileDialogOutput.FileName))
@@ -286,14 +277,12 @@ namespace DownUtility
 				strMsg = strMsg + "\n\n" + "  Overwrite?";
 				if (MessageBox.Show(strMsg, "Overwrite", MessageBoxButtons.YesNo) != DialogResult.Yes)
 				{
-					GC.KeepAlive(this);
 					return;
 				}
 				// The existing file is deleted before building; if deletion fails the dialog stays
 				// open with nothing written.
 				if (!Module1.delFile(saveFileDialogOutput.FileName))
 				{
-					GC.KeepAlive(this);
 					return;
 				}
 			}
@@ -320,7 +309,6 @@ namespace DownUtility
 			{
 				textBoxLogo.Text = "";
 			}
-			GC.KeepAlive(this);
 		}
 		private void textBoxLogo_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
@@ -328,7 +316,6 @@ namespace DownUtility
 			// unaffected.
 			if (e.KeyChar != '\r' && e.KeyChar != '\n')
 			{
-				GC.KeepAlive(this);
 				return;
 			}
 			e.Handled = true;

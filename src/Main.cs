@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Runtime.CompilerServices;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace DownUtility
@@ -26,8 +24,7 @@ namespace DownUtility
 		/// Disposal runs in nested finally blocks, so filedata is released even if disposing the
 		/// components or the base form throws.
 		/// </summary>
-		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose(bool A_0)
 		{
 			// On a finalizer pass (false), only the base form is disposed; the managed components
 			// and filedata are left alone.
@@ -67,14 +64,12 @@ namespace DownUtility
 			{
 				container.Dispose();
 			}
-			GC.KeepAlive(this);
 		}
 
 		private void resetFile()
 		{
 			this.richTextBoxChar.Text = "";
 			this.textBoxFile.Text = "<None>";
-			GC.KeepAlive(this);
 		}
 
 		private void checkHexWarn()
@@ -86,7 +81,6 @@ namespace DownUtility
 				MessageBox.Show("Hex Data is limited to 65536 bytes", "Info");
 				Module1.nz = true;
 			}
-			GC.KeepAlive(this);
 		}
 
 		private void showFile(string strFileName)
@@ -105,11 +99,7 @@ namespace DownUtility
 				// stay unchanged.
 				this.openFileDialogMod.FileName = strFileName;
 				bool flag2 = this.filedata.openFile(strFileName);
-				if (!flag2)
-				{
-					GC.KeepAlive(this);
-				}
-				else
+				if (flag2)
 				{
 					bool checked1 = this.hexDisplayToolStripMenuItem.Checked;
 					int intImage;
@@ -177,7 +167,6 @@ namespace DownUtility
 					this.labelProps.Visible = this.filedata.boolUser;
 					this.textBoxFFS.Visible = this.filedata.boolUser;
 					this.textBoxProps.Visible = this.filedata.boolUser;
-					GC.KeepAlive(this);
 				}
 			}
 		}
@@ -195,12 +184,8 @@ namespace DownUtility
 		private void openFileToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// A cancelled dialog leaves the current file and view untouched.
-			bool flag1 = this.openFileDialogMod.ShowDialog() != DialogResult.OK;
+			bool flag1 = this.openFileDialogMod.ShowDialog() == DialogResult.OK;
 			if (flag1)
-			{
-				GC.KeepAlive(this);
-			}
-			else
 			{
 				this.showFile(this.openFileDialogMod.FileName);
 				this.checkHexWarn();
@@ -216,7 +201,7 @@ namespace DownUtility
 		/// boolHeader chooses between a download header (true) and a DORRAFEN-SETUP header (false).
 		/// intType runs 0 to 4 for General, Font, Power-Up, Demo and Hide.
 		/// </summary>
-		private void actionLoad([MarshalAs(UnmanagedType.U1)] bool boolHeader, int intType)
+		private void actionLoad(bool boolHeader, int intType)
 		{
 			Download download = new Download(boolHeader, this.openFileDialogMod.FileName, intType);
 			download.ShowDialog();
@@ -317,37 +302,31 @@ namespace DownUtility
 		private void createCCMToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			this.frmCCM.ShowDialog();
-			GC.KeepAlive(this);
 		}
 
 		private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			new About().ShowDialog();
-			GC.KeepAlive(this);
 		}
 
 		private void eAPPEAPToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			new WiFi(0).ShowDialog();
-			GC.KeepAlive(this);
 		}
 
 		private void eAPTLSToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			new WiFi(1).ShowDialog();
-			GC.KeepAlive(this);
 		}
 
 		private void sOTICertificateLoadToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			new Soti().ShowDialog();
-			GC.KeepAlive(this);
 		}
 
 		private void cert802StripMenuItem_Click(object sender, EventArgs e)
 		{
 			new cert802().ShowDialog();
-			GC.KeepAlive(this);
 		}
 
 		private void viewHelpToolStripMenuItem_Click(object sender, EventArgs e)
@@ -363,7 +342,6 @@ namespace DownUtility
 			{
 				MessageBox.Show("Help Not Available", "INFO", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
-			GC.KeepAlive(this);
 		}
 
 		private void wiFiCertificateToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -377,7 +355,6 @@ namespace DownUtility
 			{
 				MessageBox.Show("Help Not Available", "INFO", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
-			GC.KeepAlive(this);
 		}
 
 		private void fileHeadersToolStripMenuItem_Click(object sender, EventArgs e)
@@ -391,7 +368,6 @@ namespace DownUtility
 			{
 				MessageBox.Show("Help Not Available", "INFO", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
-			GC.KeepAlive(this);
 		}
 	}
 }

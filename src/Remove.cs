@@ -235,7 +235,6 @@ namespace DownUtility
 			}
 		}
 
-		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

@@ -49,8 +49,6 @@ namespace DownUtility
 		{
 			if( components != null )
 				components.Dispose();
-			// Keeps the form reachable until component disposal has finished.
-			GC.KeepAlive(this);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace DownUtility
@@ -66,8 +64,7 @@ namespace DownUtility
 			}
 		}
 
-		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
 			{
@@ -93,7 +90,6 @@ namespace DownUtility
 			{
 				iContainer.Dispose();
 			}
-			System.GC.KeepAlive(this);
 		}
 
 		private void InitializeComponent()
@@ -293,10 +289,8 @@ namespace DownUtility
 			toolTip802.SetToolTip(buttonKey, "Select Key File");
 			toolTip802.SetToolTip(buttonCreate, "Create the Certificate File to Load to Printer");
 			toolTip802.SetToolTip(buttonCancel, "Cancel this Operation");
-			System.GC.KeepAlive(this);
 		}
 
-		[return: MarshalAs(UnmanagedType.U1)]
 		private bool checkReady()
 		{
 			// File.Exists returns false for an empty or null path, so an unset or cancelled
@@ -312,7 +306,6 @@ namespace DownUtility
 				}
 			}
 			buttonCreate.Enabled = flag;
-			System.GC.KeepAlive(this);
 			return flag;
 		}
 
@@ -339,7 +332,6 @@ namespace DownUtility
 				System.Drawing.Color window = System.Drawing.SystemColors.Window;
 				textBox.BackColor = window;
 			}
-			System.GC.KeepAlive(this);
 			return text;
 		}
 
