@@ -261,8 +261,7 @@ namespace DownUtility
 
 		private string strFileName()
 		{
-			string result = openFileDialogAdd.FileName;
-			return result;
+			return openFileDialogAdd.FileName;
 		}
 
 		private void addItem()
@@ -516,11 +515,9 @@ namespace DownUtility
 			}
 			if (treeViewFiles.SelectedNode.Level == 0)
 			{
-				int index = treeViewFiles.SelectedNode.Index;
-				return index;
+				return treeViewFiles.SelectedNode.Index;
 			}
-			int index2 = treeViewFiles.SelectedNode.Parent.Index;
-			return index2;
+			return treeViewFiles.SelectedNode.Parent.Index;
 		}
 
 		private int getCount()
@@ -693,8 +690,7 @@ namespace DownUtility
 		/// </summary>
 		private void buttonCreate_Click(object sender, EventArgs e)
 		{
-			TreeNode node;
-			node = getNode(0, 0);
+			TreeNode node = getNode(0, 0);
 			// Group 0 must already hold a file here, because checkReady only enables Create when
 			// getNode(0, 0) is not null; the folder browser starts in that file's folder.
 			folderBrowserDialog.SelectedPath = Module1.getPathContent(node.Text, false);
@@ -709,8 +705,7 @@ namespace DownUtility
 			bool flag = checkPrevCCM(killfile: false);
 			if (flag)
 			{
-				DialogResult dialogResult = MessageBox.Show("This directory has CCM files\n\nDelete?", "Attention", MessageBoxButtons.YesNo);
-				if (dialogResult != DialogResult.Yes)
+				if (MessageBox.Show("This directory has CCM files\n\nDelete?", "Attention", MessageBoxButtons.YesNo) != DialogResult.Yes)
 				{
 					Directory.SetCurrentDirectory(currentDirectory);
 					return;

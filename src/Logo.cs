@@ -77,7 +77,7 @@ namespace DownUtility
 			{
 				try
 				{
-					if (!(components == null))
+					if (components != null)
 					{
 						components.Dispose();
 					}
@@ -236,8 +236,7 @@ namespace DownUtility
 				}
 				// The original pointer is freed, not the advanced cursor, because FreeHGlobal
 				// needs the address that StringToHGlobalAnsi returned.
-				IntPtr tempIntPtr = new IntPtr(tempPtr);
-				Marshal.FreeHGlobal(tempIntPtr);
+				Marshal.FreeHGlobal(ptrTemp);
 			}
 			// A rejected name, or one over 8 characters, falls back to the placeholder so
 			// checkReady keeps Create disabled.
@@ -259,7 +258,6 @@ namespace DownUtility
 		private void buttonCreate_Click(object sender, EventArgs e)
 		{
 			string strMsg = null;
-			int intTemp = 0;
 			// 
 			// Save the file if it does not exist, prompt to overwrite if
 			// it does
@@ -286,8 +284,7 @@ namespace DownUtility
 					return;
 				}
 			}
-			intTemp = (int)numericSFCC.Value;
-			if (Module1.addPGLimage(strInputFile, textBoxLogo.Text, saveFileDialogOutput.FileName, intImageType, comboBoxOrient.SelectedIndex, checkBoxTrim.Checked, intTemp, comboBoxLoc.SelectedIndex) == false)
+			if (Module1.addPGLimage(strInputFile, textBoxLogo.Text, saveFileDialogOutput.FileName, intImageType, comboBoxOrient.SelectedIndex, checkBoxTrim.Checked, (int)numericSFCC.Value, comboBoxLoc.SelectedIndex) == false)
 			{
 				// Could not save file!
 				strResults = "";

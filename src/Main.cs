@@ -59,10 +59,9 @@ namespace DownUtility
 		/// </summary>
 		private void wk()
 		{
-			IContainer container = this.components;
-			if (container != null)
+			if (this.components != null)
 			{
-				container.Dispose();
+				this.components.Dispose();
 			}
 		}
 
@@ -74,9 +73,8 @@ namespace DownUtility
 
 		private void checkHexWarn()
 		{
-			bool checked1 = this.hexDisplayToolStripMenuItem.Checked;
 			// The notice is shown only in hex mode, and only while Module1.nz is false.
-			if (checked1 && this.filedata.intSize > 64 && !Module1.nz)
+			if (this.hexDisplayToolStripMenuItem.Checked && this.filedata.intSize > 64 && !Module1.nz)
 			{
 				MessageBox.Show("Hex Data is limited to 65536 bytes", "Info");
 				Module1.nz = true;
@@ -85,8 +83,7 @@ namespace DownUtility
 
 		private void showFile(string strFileName)
 		{
-			bool flag1 = File.Exists(strFileName);
-			if (!flag1)
+			if (!File.Exists(strFileName))
 			{
 				// A missing file only clears the text view and the name box. The other fields and
 				// menu states keep their last values.
@@ -98,12 +95,9 @@ namespace DownUtility
 				// actions reuse it even if parsing fails. On failure the previous view and fields
 				// stay unchanged.
 				this.openFileDialogMod.FileName = strFileName;
-				bool flag2 = this.filedata.openFile(strFileName);
-				if (flag2)
+				if (this.filedata.openFile(strFileName))
 				{
-					bool checked1 = this.hexDisplayToolStripMenuItem.Checked;
-					int intImage;
-					if (checked1)
+					if (this.hexDisplayToolStripMenuItem.Checked)
 					{
 						this.panelPicture.Visible = false;
 						this.richTextBoxChar.Visible = true;
@@ -111,11 +105,8 @@ namespace DownUtility
 					}
 					else
 					{
-						intImage = this.filedata.intImage;
-						// This is true only for a positive intImage. Zero and negative values fall
-						// through to the text view.
-						bool flag3 = intImage >= 0 && intImage != 0;
-						if (flag3)
+						// Zero and negative values fall through to the text view.
+						if (this.filedata.intImage > 0)
 						{
 							this.panelPicture.Visible = true;
 							this.richTextBoxChar.Visible = false;
@@ -131,8 +122,7 @@ namespace DownUtility
 							// An intImage of 0 marks a PCX file, which the picture box cannot
 							// display. It is shown as plain text instead, with the notice gated by
 							// Module1.ny, which is cleared here.
-							bool flag4 = intImage == 0 && Module1.ny;
-							if (flag4)
+							if (this.filedata.intImage == 0 && Module1.ny)
 							{
 								Module1.ny = false;
 								MessageBox.Show("Cannot view PCX Images", "Info");
@@ -175,8 +165,7 @@ namespace DownUtility
 		{
 			// The check state is flipped before redrawing, so showFile picks the new mode. With no
 			// file opened yet, the path does not exist and the view is just reset.
-			bool flag1 = !this.hexDisplayToolStripMenuItem.Checked;
-			this.hexDisplayToolStripMenuItem.Checked = flag1;
+			this.hexDisplayToolStripMenuItem.Checked = !this.hexDisplayToolStripMenuItem.Checked;
 			this.showFile(this.openFileDialogMod.FileName);
 			this.checkHexWarn();
 		}
@@ -184,8 +173,7 @@ namespace DownUtility
 		private void openFileToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// A cancelled dialog leaves the current file and view untouched.
-			bool flag1 = this.openFileDialogMod.ShowDialog() == DialogResult.OK;
-			if (flag1)
+			if (this.openFileDialogMod.ShowDialog() == DialogResult.OK)
 			{
 				this.showFile(this.openFileDialogMod.FileName);
 				this.checkHexWarn();
@@ -206,11 +194,9 @@ namespace DownUtility
 			Download download = new Download(boolHeader, this.openFileDialogMod.FileName, intType);
 			download.ShowDialog();
 			// An empty strResults means the dialog produced no file, so nothing more is offered.
-			bool flag1 = download.strResults.Length > 0;
-			if (flag1)
+			if (download.strResults.Length > 0)
 			{
-				bool flag2 = MessageBox.Show("File " + download.strResults + " created successfully.\n\n     Open File?", "Success", MessageBoxButtons.YesNo) == DialogResult.Yes;
-				if (flag2)
+				if (MessageBox.Show("File " + download.strResults + " created successfully.\n\n     Open File?", "Success", MessageBoxButtons.YesNo) == DialogResult.Yes)
 				{
 					this.showFile(download.strResults);
 				}
@@ -252,8 +238,7 @@ namespace DownUtility
 			{
 				remove.ShowDialog();
 			}
-			bool flag1 = remove.strResults.Length > 0;
-			if (flag1)
+			if (remove.strResults.Length > 0)
 			{
 				this.showFile(remove.strResults);
 			}
@@ -288,11 +273,9 @@ namespace DownUtility
 		{
 			Logo logo = new Logo(this.openFileDialogMod.FileName, this.filedata.intImage);
 			logo.ShowDialog();
-			bool flag1 = logo.strResults.Length > 0;
-			if (flag1)
+			if (logo.strResults.Length > 0)
 			{
-				bool flag2 = MessageBox.Show("File " + logo.strResults + " created successfully.\n\n     Open File?", "Success", MessageBoxButtons.YesNo) == DialogResult.Yes;
-				if (flag2)
+				if (MessageBox.Show("File " + logo.strResults + " created successfully.\n\n     Open File?", "Success", MessageBoxButtons.YesNo) == DialogResult.Yes)
 				{
 					this.showFile(logo.strResults);
 				}
@@ -333,8 +316,7 @@ namespace DownUtility
 		{
 			// The help PDF is looked up by a relative path, so it resolves against the current
 			// working directory. Module1.openDocument hands it to the default viewer.
-			bool flag1 = File.Exists("CCMHelp.pdf");
-			if (flag1)
+			if (File.Exists("CCMHelp.pdf"))
 			{
 				Module1.openDocument("CCMHelp.pdf");
 			}
@@ -346,8 +328,7 @@ namespace DownUtility
 
 		private void wiFiCertificateToolStripMenuItem1_Click(object sender, EventArgs e)
 		{
-			bool flag1 = File.Exists("WiFiHelp.pdf");
-			if (flag1)
+			if (File.Exists("WiFiHelp.pdf"))
 			{
 				Module1.openDocument("WiFiHelp.pdf");
 			}
@@ -359,8 +340,7 @@ namespace DownUtility
 
 		private void fileHeadersToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			bool flag1 = File.Exists("HeaderHelp.pdf");
-			if (flag1)
+			if (File.Exists("HeaderHelp.pdf"))
 			{
 				Module1.openDocument("HeaderHelp.pdf");
 			}

@@ -69,24 +69,6 @@ namespace DownUtility
 
 		private void InitializeComponent()
 		{
-			System.Drawing.Size size;
-			System.Drawing.SizeF sizeF;
-			System.Drawing.Color color;
-			System.Drawing.Size size3;
-			System.Drawing.Color color2;
-			System.Drawing.Point point3;
-			System.Drawing.Size size5;
-			System.Drawing.Point point4;
-			System.Drawing.Point point5;
-			System.Drawing.Size size7;
-			System.Drawing.Point point6;
-			System.Drawing.Size size8;
-			System.Drawing.Point point7;
-			System.Drawing.Size size9;
-			System.Drawing.Point point8;
-			System.Drawing.Size size10;
-			System.Drawing.Point point9;
-			System.Drawing.Size size11;
 			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(Remove));
 			buttonOutput = new System.Windows.Forms.Button();
 			labelOutput = new System.Windows.Forms.Label();
@@ -97,78 +79,60 @@ namespace DownUtility
 			textBoxInput = new System.Windows.Forms.TextBox();
 			saveFileDialogOutput = new System.Windows.Forms.SaveFileDialog();
 			base.SuspendLayout();
-			point9 = new System.Drawing.Point(178, 48);
-			buttonOutput.Location = point9;
+			buttonOutput.Location = new System.Drawing.Point(178, 48);
 			buttonOutput.Name = "buttonOutput";
-			size11 = new System.Drawing.Size(21, 20);
-			buttonOutput.Size = size11;
+			buttonOutput.Size = new System.Drawing.Size(21, 20);
 			buttonOutput.TabIndex = 1;
 			buttonOutput.Text = "..";
 			buttonOutput.UseVisualStyleBackColor = true;
 			buttonOutput.Click+=new System.EventHandler(buttonOutput_Click);
 			labelOutput.AutoSize = true;
-			point8 = new System.Drawing.Point(209, 52);
-			labelOutput.Location = point8;
+			labelOutput.Location = new System.Drawing.Point(209, 52);
 			labelOutput.Name = "labelOutput";
-			size10 = new System.Drawing.Size(58, 13);
-			labelOutput.Size = size10;
+			labelOutput.Size = new System.Drawing.Size(58, 13);
 			labelOutput.TabIndex = 31;
 			labelOutput.Text = "Output File";
 			labelInput.AutoSize = true;
-			point7 = new System.Drawing.Point(199, 15);
-			labelInput.Location = point7;
+			labelInput.Location = new System.Drawing.Point(199, 15);
 			labelInput.Name = "labelInput";
-			size9 = new System.Drawing.Size(83, 13);
-			labelInput.Size = size9;
+			labelInput.Size = new System.Drawing.Size(83, 13);
 			labelInput.TabIndex = 30;
 			labelInput.Text = "File with Header";
-			point6 = new System.Drawing.Point(12, 89);
-			buttonCancel.Location = point6;
+			buttonCancel.Location = new System.Drawing.Point(12, 89);
 			buttonCancel.Name = "buttonCancel";
-			size8 = new System.Drawing.Size(66, 28);
-			buttonCancel.Size = size8;
+			buttonCancel.Size = new System.Drawing.Size(66, 28);
 			buttonCancel.TabIndex = 2;
 			buttonCancel.Text = "Cancel";
 			buttonCancel.UseVisualStyleBackColor = true;
 			buttonCancel.Click+=new System.EventHandler(buttonCancel_Click);
-			point5 = new System.Drawing.Point(212, 90);
-			buttonCreate.Location = point5;
+			buttonCreate.Location = new System.Drawing.Point(212, 90);
 			buttonCreate.Name = "buttonCreate";
-			size7 = new System.Drawing.Size(70, 28);
-			buttonCreate.Size = size7;
+			buttonCreate.Size = new System.Drawing.Size(70, 28);
 			buttonCreate.TabIndex = 3;
 			buttonCreate.Text = "Save";
 			buttonCreate.UseVisualStyleBackColor = true;
 			buttonCreate.Click+=new System.EventHandler(buttonCreate_Click);
-			color = System.Drawing.SystemColors.Window;
-			textBoxOutput.BackColor = color;
-			point4 = new System.Drawing.Point(12, 48);
-			textBoxOutput.Location = point4;
+			textBoxOutput.BackColor = System.Drawing.SystemColors.Window;
+			textBoxOutput.Location = new System.Drawing.Point(12, 48);
 			textBoxOutput.Name = "textBoxOutput";
 			textBoxOutput.ReadOnly = true;
-			size5 = new System.Drawing.Size(160, 20);
-			textBoxOutput.Size = size5;
+			textBoxOutput.Size = new System.Drawing.Size(160, 20);
 			textBoxOutput.TabIndex = 21;
 			textBoxOutput.TabStop = false;
 			textBoxOutput.TextAlign = HorizontalAlignment.Center;
 			textBoxOutput.DoubleClick+=new System.EventHandler(textBoxOutput_DoubleClick);
-			color2 = System.Drawing.SystemColors.Window;
-			textBoxInput.BackColor = color2;
-			point3 = new System.Drawing.Point(12, 12);
-			textBoxInput.Location = point3;
+			textBoxInput.BackColor = System.Drawing.SystemColors.Window;
+			textBoxInput.Location = new System.Drawing.Point(12, 12);
 			textBoxInput.Name = "textBoxInput";
 			textBoxInput.ReadOnly = true;
-			size3 = new System.Drawing.Size(160, 20);
-			textBoxInput.Size = size3;
+			textBoxInput.Size = new System.Drawing.Size(160, 20);
 			textBoxInput.TabIndex = 20;
 			textBoxInput.TabStop = false;
 			textBoxInput.TextAlign = HorizontalAlignment.Center;
 			saveFileDialogOutput.Filter = "All Files|*.*";
-			sizeF = new System.Drawing.SizeF(6f, 13f);
-			AutoScaleDimensions = sizeF;
+			AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 			AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			size = new System.Drawing.Size(294, 130);
-			base.ClientSize = size;
+			base.ClientSize = new System.Drawing.Size(294, 130);
 			base.Controls.Add(buttonOutput);
 			base.Controls.Add(labelOutput);
 			base.Controls.Add(labelInput);
@@ -255,10 +219,9 @@ namespace DownUtility
 
 		private void DisposeComponents()
 		{
-			Container container = components;
-			if (container != null)
+			if (components != null)
 			{
-				container.Dispose();
+				components.Dispose();
 			}
 		}
 
