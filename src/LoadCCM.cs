@@ -306,40 +306,40 @@ namespace DownUtility
 		/// </summary>
 		private string getExtension(int Index)
 		{
-			string empty;
+			string filter;
 			switch (Index)
 			{
 				case 0:
-					empty = "PRG Files|*.prg|EXE Files|*.exe|";
+					filter = "PRG Files|*.prg|EXE Files|*.exe|";
 					break;
 				case 1:
-					empty = "FLS Files|*.fls|DWN Files|*.dwn|EXE Files|*.exe|";
+					filter = "FLS Files|*.fls|DWN Files|*.dwn|EXE Files|*.exe|";
 					break;
 				case 2:
-					empty = "BND Files|*.bnd|";
+					filter = "BND Files|*.bnd|";
 					break;
 				case 3:
-					empty = "GPF Files|*.gpf|";
+					filter = "GPF Files|*.gpf|";
 					break;
 				case 4:
 				case 5:
-					empty = "FLS Files|*.fls|DWN Files|*.dwn|";
+					filter = "FLS Files|*.fls|DWN Files|*.dwn|";
 					break;
 				case 6:
-					empty = "NCG Files|*.ncg|";
+					filter = "NCG Files|*.ncg|";
 					break;
 				case 7:
-					empty = "";
+					filter = "";
 					break;
 				case 8:
-					empty = "PTX Files|*.ptx|";
+					filter = "PTX Files|*.ptx|";
 					break;
 				default:
-					empty = "";
+					filter = "";
 					break;
 			}
-			empty += "ALL Files|*.*";
-			return empty;
+			filter += "ALL Files|*.*";
+			return filter;
 		}
 
 		/// <summary>
@@ -349,25 +349,25 @@ namespace DownUtility
 		/// </summary>
 		private string expandExe(string strFileName)
 		{
-			string pathContent = Module1.getPathContent(strFileName, true);
-			string pathContent2 = Module1.getPathContent(strFileName, false);
-			if (MessageBox.Show("File " + pathContent + " will be unzipped\n\nProceed?", "Attention", MessageBoxButtons.YesNo) != DialogResult.Yes)
+			string fileName = Module1.getPathContent(strFileName, true);
+			string folder = Module1.getPathContent(strFileName, false);
+			if (MessageBox.Show("File " + fileName + " will be unzipped\n\nProceed?", "Attention", MessageBoxButtons.YesNo) != DialogResult.Yes)
 			{
 				return "";
 			}
 			string currentDirectory = Directory.GetCurrentDirectory();
-			Directory.SetCurrentDirectory(pathContent2);
+			Directory.SetCurrentDirectory(folder);
 			Module1.runSystem(strFileName);
 			if (openFileDialogTmp.ShowDialog() != DialogResult.OK)
 			{
-				pathContent = "";
+				fileName = "";
 			}
 			else
 			{
-				pathContent = openFileDialogTmp.FileName;
+				fileName = openFileDialogTmp.FileName;
 			}
 			Directory.SetCurrentDirectory(currentDirectory);
-			return pathContent;
+			return fileName;
 		}
 
 		/// <summary>
@@ -522,31 +522,31 @@ namespace DownUtility
 
 		private int getCount()
 		{
-			int num = 0;
+			int count = 0;
 			int i = 0;
 			do
 			{
-				num += getCount(i);
+				count += getCount(i);
 				i++;
 			}
 			while (i <= 8);
-			return num;
+			return count;
 		}
 
 		private int getCount(int Index)
 		{
 			TreeNode treeNode = treeViewFiles.Nodes[Index].FirstNode;
-			int num = 0;
+			int count = 0;
 			if (treeNode != null)
 			{
 				do
 				{
 					treeNode = treeNode.NextNode;
-					num++;
+					count++;
 				}
 				while (treeNode != null);
 			}
-			return num;
+			return count;
 		}
 
 		/// <summary>
@@ -560,12 +560,12 @@ namespace DownUtility
 			{
 				if (Index > 0)
 				{
-					int num = 0;
+					int count = 0;
 					while (treeNode != null)
 					{
 						treeNode = treeNode.NextNode;
-						num++;
-						if (num >= Index)
+						count++;
+						if (count >= Index)
 						{
 							break;
 						}
@@ -718,39 +718,39 @@ namespace DownUtility
 			{
 				checkPrevCCM(killfile: true);
 			}
-			int num = makeCCMprogram(node.Text);
+			int fileCount = makeCCMprogram(node.Text);
 			// Groups 1..5 each become separate load files; for example, with the program file
 			// written as number 0, one feature file and two fonts give CCMLOAD numbers 1, 2 and 3.
-			int num2 = 1;
+			int loadGroup = 1;
 			do
 			{
-				int num3 = 0;
-				node = getNode(num2, 0);
+				int loadIndex = 0;
+				node = getNode(loadGroup, 0);
 				if (node != null)
 				{
 					do
 					{
-						string text = makeCCMname("CCMLOAD", num);
+						string text = makeCCMname("CCMLOAD", fileCount);
 						updateProgressBar("Creating " + text, Reset: false);
 						File.Copy(node.Text, text);
-						num++;
-						num3++;
-						node = getNode(num2, num3);
+						fileCount++;
+						loadIndex++;
+						node = getNode(loadGroup, loadIndex);
 					}
 					while (node != null);
 				}
-				num2++;
+				loadGroup++;
 			}
-			while (num2 <= 5);
+			while (loadGroup <= 5);
 			// The flag is reused to mean the host header has been written, so the opening header
 			// goes in once, before the first appended file, and the closing header goes in only if
 			// something was appended.
 			flag = false;
-			int num4 = 6;
+			int hostGroup = 6;
 			do
 			{
-				int num5 = 0;
-				node = getNode(num4, 0);
+				int hostIndex = 0;
+				node = getNode(hostGroup, 0);
 				if (node != null)
 				{
 					do
@@ -762,24 +762,24 @@ namespace DownUtility
 							flag = true;
 						}
 						makeCCMappend("CCMHOST.000", node.Text);
-						num5++;
-						node = getNode(num4, num5);
+						hostIndex++;
+						node = getNode(hostGroup, hostIndex);
 					}
 					while (node != null);
 				}
-				num4++;
+				hostGroup++;
 			}
-			while (num4 < 9);
+			while (hostGroup < 9);
 			if (flag)
 			{
 				makeCCMheader("CCMHOST.000", false);
 				// The host file counts toward the total shown to the user even though it takes no
 				// CCMLOAD number.
-				num++;
+				fileCount++;
 			}
 			Directory.SetCurrentDirectory(currentDirectory);
 			updateProgressBar("Completed", Reset: false);
-			MessageBox.Show("Total " + num.ToString() + " Files Created", "Success");
+			MessageBox.Show("Total " + fileCount.ToString() + " Files Created", "Success");
 			updateProgressBar("", Reset: true);
 			buttonCreate.Enabled = true;
 			buttonCancel.Enabled = true;
@@ -833,18 +833,18 @@ namespace DownUtility
 		{
 			int groupIndex = getGroupIndex();
 			int count = getCount(groupIndex);
-			int num;
+			int level;
 			if (treeViewFiles.SelectedNode == null)
 			{
-				num = -1;
+				level = -1;
 			}
 			else
 			{
-				num = treeViewFiles.SelectedNode.Level;
+				level = treeViewFiles.SelectedNode.Level;
 			}
 			addItemToolStripMenuItem.Enabled = count < getNumAllowed(groupIndex);
 			// Only child nodes (level 1) can be removed; group headers stay.
-			removeItemToolStripMenuItem.Enabled = num > 0;
+			removeItemToolStripMenuItem.Enabled = level > 0;
 			clearAllToolStripMenuItem.Enabled = count > 0;
 			resetAllToolStripMenuItem.Enabled = getCount() > 0;
 			expandAllToolStripMenuItem.Enabled = resetAllToolStripMenuItem.Enabled;

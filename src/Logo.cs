@@ -140,13 +140,13 @@ namespace DownUtility
 			// 
 			// Check if Ready
 			// 
-			bool blnFlag = buttonCreate.Enabled;
+			bool blnWasEnabled = buttonCreate.Enabled;
 			// Create is enabled only when neither field still holds its placeholder text, so both
 			// sentinel strings must match the designer text exactly.
 			buttonCreate.Enabled = (textBoxLogo.Text != "<Enter Name>" && textBoxOutput.Text != "<Double Click>");
 			// Focus moves to Create only on the transition from disabled to enabled, not on every
 			// recheck.
-			if (!blnFlag && buttonCreate.Enabled)
+			if (!blnWasEnabled && buttonCreate.Enabled)
 			{
 				buttonCreate.Focus();
 			}
@@ -337,13 +337,13 @@ namespace DownUtility
 		{
 			// On cancel the chosen output stays.
 			string strOutput = saveFileDialogOutput.FileName;
-			int intTemp = textBoxInput.Text.LastIndexOf(".");
+			int index = textBoxInput.Text.LastIndexOf(".");
 			saveFileDialogOutput.FilterIndex = 1;
-			if (intTemp > 0)
+			if (index > 0)
 			{
 				// The suggested name is built from the input name only, so the save dialog opens
 				// with "name.pgl" and no folder.
-				saveFileDialogOutput.FileName = textBoxInput.Text.Substring(0, intTemp) + ".pgl";
+				saveFileDialogOutput.FileName = textBoxInput.Text.Substring(0, index) + ".pgl";
 			}
 			else
 			{

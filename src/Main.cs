@@ -24,11 +24,11 @@ namespace DownUtility
 		/// Disposal runs in nested finally blocks, so filedata is released even if disposing the
 		/// components or the base form throws.
 		/// </summary>
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
 			// On a finalizer pass (false), only the base form is disposed; the managed components
 			// and filedata are left alone.
-			if (!A_0)
+			if (!disposing)
 			{
 				base.Dispose(false);
 			}
@@ -36,7 +36,7 @@ namespace DownUtility
 			{
 				try
 				{
-					this.wk();
+					this.DisposeComponents();
 				}
 				finally
 				{
@@ -57,7 +57,7 @@ namespace DownUtility
 		/// <summary>
 		/// Disposes the designer container, which may be null if no components were ever added.
 		/// </summary>
-		private void wk()
+		private void DisposeComponents()
 		{
 			if (this.components != null)
 			{
@@ -73,11 +73,11 @@ namespace DownUtility
 
 		private void checkHexWarn()
 		{
-			// The notice is shown only in hex mode, and only while Module1.nz is false.
-			if (this.hexDisplayToolStripMenuItem.Checked && this.filedata.intSize > 64 && !Module1.nz)
+			// The notice is shown only in hex mode, and only while Module1.hexNoticeShown is false.
+			if (this.hexDisplayToolStripMenuItem.Checked && this.filedata.intSize > 64 && !Module1.hexNoticeShown)
 			{
 				MessageBox.Show("Hex Data is limited to 65536 bytes", "Info");
-				Module1.nz = true;
+				Module1.hexNoticeShown = true;
 			}
 		}
 
@@ -121,10 +121,10 @@ namespace DownUtility
 						{
 							// An intImage of 0 marks a PCX file, which the picture box cannot
 							// display. It is shown as plain text instead, with the notice gated by
-							// Module1.ny, which is cleared here.
-							if (this.filedata.intImage == 0 && Module1.ny)
+							// Module1.pcxNoticeDue, which is cleared here.
+							if (this.filedata.intImage == 0 && Module1.pcxNoticeDue)
 							{
-								Module1.ny = false;
+								Module1.pcxNoticeDue = false;
 								MessageBox.Show("Cannot view PCX Images", "Info");
 							}
 							this.panelPicture.Visible = false;

@@ -15,10 +15,10 @@ namespace DownUtility
 	public static class Module1
 	{
 		// True once the 64 KB hex notice was shown.
-		public static bool nz = false;
+		public static bool hexNoticeShown = false;
 
 		// True until the PCX notice was shown.
-		public static bool ny = true;
+		public static bool pcxNoticeDue = true;
 
 		/// <summary>
 		/// name true gives the file name (the tail of the path), false the full path of its folder.

@@ -246,17 +246,17 @@ namespace DownUtility
 			// File.Exists returns false for an empty or null path, so an unset or cancelled
 			// selection never counts. Create is enabled as soon as any one of the three files
 			// exists, and later checks are skipped once one is found.
-			bool flag = File.Exists(strCertCA);
-			if (!flag)
+			bool ready = File.Exists(strCertCA);
+			if (!ready)
 			{
-				flag = File.Exists(strFilePrint);
-				if (!flag)
+				ready = File.Exists(strFilePrint);
+				if (!ready)
 				{
-					flag = File.Exists(strFileKey);
+					ready = File.Exists(strFileKey);
 				}
 			}
-			buttonCreate.Enabled = flag;
-			return flag;
+			buttonCreate.Enabled = ready;
+			return ready;
 		}
 
 		private void buttonCancel_Click(object sender, System.EventArgs e)

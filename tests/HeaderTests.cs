@@ -117,7 +117,7 @@ namespace DownUtility.Tests
 		[Fact]
 		public void ImagesShowWithTheirTypeAndOfferTheLogo()
 		{
-			Module1.ny = false;
+			Module1.pcxNoticeDue = false;
 			string folder = Priv.NewFolder();
 			string pcx = Path.Combine(folder, "logo.pcx");
 			byte[] header = new byte[128];
